@@ -1,0 +1,4 @@
+using Xunit;
+
+// The tests build Windows Forms controls; under Mono they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
