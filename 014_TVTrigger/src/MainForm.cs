@@ -24,7 +24,7 @@ using NetPC;
 using TDPC;
 using IXTEVIK;
 using JALNERO;
-using TriggerBoxButtons = DF.TriggerBoxButtons;
+using TriggerBoxButtons = JALNERO.TriggerBoxButtons;
 using MIBETRA;
 using HEvPC;
 using HGPC;

@@ -1,0 +1,13 @@
+namespace JALNERO
+{
+    public enum TriggerBoxButtons
+    {
+        AbortRetryIgnore,
+        OK,
+        OKCancel,
+        RetryCancel,
+        YesNo,
+        YesNoCancel,
+        YesNoLater
+    }
+}
