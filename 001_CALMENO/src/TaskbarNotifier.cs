@@ -8,7 +8,7 @@ namespace CALMENO
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 	using PelbeRix;
-    using CC.Properties;
+    using CALMENO.Properties;
 
 	/// <summary>
 	/// A borderless, topmost popup shaped by its background bitmap. Each constructor fixes
@@ -39,7 +39,10 @@ namespace CALMENO
 		 	NewEpisode = 4,
 			NewEpisodeNow = 5,
 			ErrorMessage = 6,
-            Downloading = 7
+            Downloading = 7,
+            // The downloader's names for its started and finished popups.
+            Notification = Downloading,
+            Undefined = DownloadDone
 		}
 		
 		#region Variables

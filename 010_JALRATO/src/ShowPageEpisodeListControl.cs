@@ -9,7 +9,7 @@ using PelbeRix;
 namespace JALRATO {
     public class ShowPageEpisodeListControl : UserControl {
         private IContainer components;
-        public ListViewFF EpisodeListView;
+        public CALMENO.ListViewFF EpisodeListView;
         public ColumnHeader columnHeader13;
         public ColumnHeader columnHeader15;
         public ColumnHeader columnHeader16;
@@ -30,7 +30,7 @@ namespace JALRATO {
         private void InitializeComponent() {
             this.label1 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.EpisodeListView = new PelbeRix.ListViewFF();
+            this.EpisodeListView = new CALMENO.ListViewFF();
             this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader15 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader16 = new System.Windows.Forms.ColumnHeader();

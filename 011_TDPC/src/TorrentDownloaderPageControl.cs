@@ -21,9 +21,8 @@ using PelbeRix;
 using JALNERO;
 using MonoTorrent.Client.Tracker;
 using MonoTorrent.Client.Encryption;
-using Button = CC.Button;
-using ListView = CC.ListViewFF;
-using TaskbarNotifier = CC.TaskbarNotifier;
+using ListView = CALMENO.ListViewFF;
+using TaskbarNotifier = CALMENO.TaskbarNotifier;
 using MonoTorrent.Dht;
 using MonoTorrent.Dht.Listeners;
 
