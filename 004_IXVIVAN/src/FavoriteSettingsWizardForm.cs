@@ -801,7 +801,7 @@ namespace IXVIVAN
             }
             else if (radBtnDnAndNotify.Checked)
             {
-                ShowSettings.torrentFound = PelbeRix.Notification.Notify;
+                ShowSettings.torrentFound = PelbeRix.Notification.NotifyAndDownload;
             }
             else if (radBtnDownload.Checked)
             {
@@ -825,13 +825,13 @@ namespace IXVIVAN
             }
             if (radBtnShowInfo.Checked)
             {
-                ShowSettings.doubleClick = PelbeRix.FavdDoubleClick.ShowInfo;
+                ShowSettings.doubleClick = PelbeRix.FavdDoubleClick.Info;
             }
             else if (radBtnOpenDirectory.Checked)
             {
                 if (hasOpenDir)
                 {
-                    ShowSettings.doubleClick = PelbeRix.FavdDoubleClick.OpenShowDir;
+                    ShowSettings.doubleClick = PelbeRix.FavdDoubleClick.Directory;
                 }
                 
             }

@@ -483,7 +483,7 @@ namespace IXVIVAN
             // folder opens only when a directory is enabled and double-click is set to open it;
             // otherwise the info page opens.
             if (engine.settings.GetShowSettingsByName(((FavsItemControl)flowLayoutPanel1.Controls[selectedIndex]).TitleLabel.Text).enableShowDir
-                && engine.settings.GetShowSettingsByName(((FavsItemControl)flowLayoutPanel1.Controls[selectedIndex]).TitleLabel.Text).doubleClick == FavdDoubleClick.showDirectory)
+                && engine.settings.GetShowSettingsByName(((FavsItemControl)flowLayoutPanel1.Controls[selectedIndex]).TitleLabel.Text).doubleClick == FavdDoubleClick.Directory)
             {
                 try
                 {

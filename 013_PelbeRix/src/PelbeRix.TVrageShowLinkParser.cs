@@ -10,8 +10,6 @@ using System.Security.Cryptography;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using WinFormAni;
-using DF.CommonDialogs;
 
 namespace PelbeRix
 {

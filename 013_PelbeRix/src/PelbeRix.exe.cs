@@ -2432,7 +2432,7 @@ namespace PelbeRix
         /// Drops text in parentheses and trims spaces and newlines. For example, "NBC (US) " gives
         /// "NBC". The first ")" ends the skipped part.
         /// </summary>
-        private string TextFilter(string s)
+        public string TextFilter(string s)
         {
             string temp = "";
             bool exclude = false;

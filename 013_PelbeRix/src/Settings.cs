@@ -84,7 +84,7 @@ namespace PelbeRix
             windowSize = new Size(800, 600);
             windowLocation = new Point(-1, -1);
             windowMaximized = false;
-            FavoritesView = FavsControlView.Full;
+            FavoritesView = FavsControlView.Expanded;
             gettingStarted = true;
             cleanClose = true;
             specialFixed = true;
@@ -187,9 +187,9 @@ namespace PelbeRix
                     //
                     switch (xDoc.SelectSingleNode("//FavoritesView").InnerText)
                     {
-                        case "Details": FavoritesView = FavsControlView.Details; break;
-                        case "Compact": FavoritesView = FavsControlView.Compact; break;
-                        case "Full": FavoritesView = FavsControlView.Full; break;
+                        case "Standard": FavoritesView = FavsControlView.Standard; break;
+                        case "List": FavoritesView = FavsControlView.List; break;
+                        case "Expanded": FavoritesView = FavsControlView.Expanded; break;
                     }
                     gettingStarted = Convert.ToBoolean(xDoc.SelectSingleNode("//GettingStarted").InnerText);
                     cleanClose = Convert.ToBoolean(xDoc.SelectSingleNode("//CleanClose").InnerText);

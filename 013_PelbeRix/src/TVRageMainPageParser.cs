@@ -4,7 +4,6 @@ using System.Net;
 using System.IO;
 using System.Xml;
 using System.Threading;
-using DiggPlugin;
 
 namespace PelbeRix
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.IO;
 using System.Threading;
-using DiggPlugin;
 
 namespace PelbeRix
 {

@@ -1916,7 +1916,7 @@ namespace TVTrigger
                         epIndex = -1;
                     }
 
-                    if (engine.settings.GetShowSettingsByName(episodes[i].ShowName).torrentFound == Notification.AskMe)
+                    if (engine.settings.GetShowSettingsByName(episodes[i].ShowName).torrentFound == Notification.Ask)
                     {
                         string Msg = "";
 
@@ -2033,7 +2033,7 @@ namespace TVTrigger
                         }
                         catch { }
                     }
-                    else if (engine.settings.GetShowSettingsByName(episodes[i].ShowName).torrentFound == Notification.NotifyThenDownload)
+                    else if (engine.settings.GetShowSettingsByName(episodes[i].ShowName).torrentFound == Notification.NotifyAndDownload)
                     {
                         try
                         {
