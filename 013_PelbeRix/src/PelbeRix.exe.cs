@@ -2493,7 +2493,7 @@ namespace PelbeRix
             WebRequest w = System.Net.WebRequest.Create(URL);
             try
             {
-                WebResponse s = w.GetResponse();
+                using (WebResponse s = w.GetResponse())
                 if (!(s.ContentType.Contains("audio")))
                     return false;
             }
