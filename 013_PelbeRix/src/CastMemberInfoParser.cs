@@ -6,11 +6,10 @@ using System.Threading;
 namespace PelbeRix
 {
     /// <summary>
-    /// Reads a person's details from their tvrage.com profile page. The details stand in table
-    /// rows as a label cell followed by a value cell ("Birth Name:", "Date of Birth:", "Country
-    /// of Birth:", "Birth Place:"); the country's cell holds the flag image. The picture is the
-    /// img of class "person_pic" and the biography is the div of class "bio". A value that is
-    /// missing stays "-".
+    /// Reads a person's details from their tvrage.com profile page, where each detail is a bold
+    /// label followed by ": value" up to the next line break ("<b>Birth Name</b>: ...<br>"), the
+    /// country after its flag image. The picture is the image under /people/ and the biography the
+    /// div of class "biography". A detail that is missing stays "-".
     /// </summary>
     public class CastMemberInfoParser
     {
@@ -24,7 +23,6 @@ namespace PelbeRix
 
         public bool Worked;
         private int ErrorCounter = 3;
-        private string label;
 
         public void Parse(string strURL)
         {
@@ -35,7 +33,6 @@ namespace PelbeRix
             Biography = "-";
             PicURL = "-";
             FlagURL = "-";
-            label = "";
             try
             {
                 HttpWebRequest myrequest = (HttpWebRequest)WebRequest.Create(strURL);
@@ -79,31 +76,39 @@ namespace PelbeRix
                     continue;
 
                 string name = element.Name.ToLower();
-                if (name == "td")
+                if (name == "b")
                 {
-                    // A cell is the value of the label cell just before it.
-                    string value = ValueOrDash(element.Text);
-                    switch (label)
+                    switch (element.Text.Trim())
                     {
-                        case "Birth Name:": BirthName = value; break;
-                        case "Date of Birth:": DateOfBirth = value; break;
-                        case "Country of Birth:": CountryOfBirth = value; break;
-                        case "Birth Place:": BirthPlace = value; break;
+                        case "Birth Name": BirthName = GetLabelValue(element); break;
+                        case "Date of Birth": DateOfBirth = GetLabelValue(element); break;
+                        case "Country of Birth": CountryOfBirth = GetLabelValue(element); break;
+                        case "Birth Place": BirthPlace = GetLabelValue(element); break;
                     }
-                    label = element.Text.Trim();
                 }
                 else if (name == "img" && element.Attributes["src"] != null)
                 {
                     if (element.Attributes["src"].Value.Contains("/flags/"))
                         FlagURL = element.Attributes["src"].Value;
-                    else if (element.Attributes["class"] != null && element.Attributes["class"].Value == "person_pic")
+                    else if (element.Attributes["src"].Value.Contains("/people/"))
                         PicURL = element.Attributes["src"].Value;
                 }
-                else if (name == "div" && element.Attributes["class"] != null && element.Attributes["class"].Value == "bio")
+                else if (name == "div" && element.Attributes["class"] != null && element.Attributes["class"].Value == "biography")
                     Biography = ValueOrDash(element.Text);
 
                 ListAllElements(element.Nodes);
             }
+        }
+
+        /// <summary>
+        /// The text after the label up to the next br, without the leading ": ".
+        /// </summary>
+        private static string GetLabelValue(HtmlElement label)
+        {
+            string value = "";
+            for (HtmlNode node = label.Next; node != null && !(node is HtmlElement && ((HtmlElement)node).Name.ToLower() == "br"); node = node.Next)
+                value += node is HtmlElement ? ((HtmlElement)node).Text : node is HtmlText ? ((HtmlText)node).Text : "";
+            return ValueOrDash(value.Trim().TrimStart(':'));
         }
 
         private static string ValueOrDash(string text)

@@ -6,8 +6,8 @@ using System.Net;
 namespace PelbeRix
 {
     /// <summary>
-    /// Reads the episodes' ratings from a show's IMDb page: every table row whose first cell is
-    /// "season.episode" (for example "1.10") and whose third cell is the rating.
+    /// Reads the episodes' ratings from the episodes page of a show's IMDb page, where each
+    /// episode gives its seasonNumber and episodeNumber before its ratingValue.
     /// </summary>
     public class IMDBEpRatingParser
     {
@@ -15,13 +15,16 @@ namespace PelbeRix
 
         public bool Worked;
         private int ErrorCounter = 3;
+        private int season;
+        private int episode;
 
+        /// <param name="strURL">The show's IMDb page, ending in "/"</param>
         public void Parse(string strURL)
         {
             Ratings.Clear();
             try
             {
-                HttpWebRequest wrGETURL = (HttpWebRequest)WebRequest.Create(strURL);
+                HttpWebRequest wrGETURL = (HttpWebRequest)WebRequest.Create(strURL + "episodes");
                 wrGETURL.KeepAlive = false;
                 WebResponse wResponse = wrGETURL.GetResponse();
                 Stream myResponseStream = wResponse.GetResponseStream();
@@ -61,16 +64,14 @@ namespace PelbeRix
                 if (element == null)
                     continue;
 
-                if (element.Name.ToLower() == "tr")
+                if (element.Name.ToLower() == "span" && element.Attributes["itemprop"] != null)
                 {
-                    List<string> cells = new List<string>();
-                    foreach (HtmlNode cell in element.Nodes)
-                        if (cell is HtmlElement && ((HtmlElement)cell).Name.ToLower() == "td")
-                            cells.Add(((HtmlElement)cell).Text.Trim());
-                    string[] number = cells.Count >= 3 ? cells[0].Split('.') : new string[0];
-                    int season, episode;
-                    if (number.Length == 2 && int.TryParse(number[0], out season) && int.TryParse(number[1], out episode) && cells[2] != "")
-                        Ratings[season + "." + episode] = cells[2];
+                    switch (element.Attributes["itemprop"].Value)
+                    {
+                        case "seasonNumber": int.TryParse(element.Text, out season); break;
+                        case "episodeNumber": int.TryParse(element.Text, out episode); break;
+                        case "ratingValue": Ratings[season + "." + episode] = element.Text.Trim(); break;
+                    }
                 }
                 ListAllRows(element.Nodes);
             }
