@@ -21,6 +21,7 @@ namespace CALMENO
             this.BackColor = Color.Black;
             this.Font = new Font("Calibri", 11.52F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.DoubleBuffered = true;
+            this.Height = 15;
         }
 
         public string text

@@ -27,7 +27,6 @@ namespace JALNERO
             // 
             // closeLabel
             // 
-            this.closeLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.closeLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.closeLabel.Font = new System.Drawing.Font("Calibri", 14.4F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.closeLabel.ForeColor = System.Drawing.Color.Silver;
@@ -43,7 +42,6 @@ namespace JALNERO
             // 
             // maximizeLabel
             // 
-            this.maximizeLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.maximizeLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.maximizeLabel.Font = new System.Drawing.Font("Calibri", 14.4F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.maximizeLabel.ForeColor = System.Drawing.Color.Silver;
@@ -60,7 +58,6 @@ namespace JALNERO
             // 
             // minimizeLabel
             // 
-            this.minimizeLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.minimizeLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.minimizeLabel.Font = new System.Drawing.Font("Calibri", 14.4F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.minimizeLabel.ForeColor = System.Drawing.Color.Silver;

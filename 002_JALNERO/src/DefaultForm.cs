@@ -109,6 +109,14 @@ namespace JALNERO
             isMaximized = !isMaximized;
         }
 
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            this.closeLabel.Left = this.ClientSize.Width - 30;
+            this.maximizeLabel.Left = this.closeLabel.Left - 24;
+            this.minimizeLabel.Left = this.maximizeLabel.Left - 24;
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
