@@ -17,6 +17,8 @@ using System.Threading;
 
 namespace IXVIVAN
 {
+    public delegate void AddFavItem(FavsItemControl item);
+
     public partial class FavoriteshowsPage : UserControl
     {
         /// <summary>

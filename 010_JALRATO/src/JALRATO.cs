@@ -16,7 +16,6 @@ public delegate void FillSimilarShowsList(List<string> shows);
 public delegate void FillOSTList(List<Album> albums);
 public delegate void SetFlowLayoutPanelPrefdHeight(FlowLayoutPanel listView);
 public delegate void SetListViewPrefdHeight(ListView listView);
-public delegate void SetDescBoxPrefdHeight(System.Windows.Forms.RichTextBox textbox, int width);
 delegate void UpdateControlHeight();
 
 namespace JALRATO
