@@ -22,16 +22,16 @@ namespace PelbeRix
         }
 
         /// <summary>
-        /// Runs the method with this name that takes as many parameters as args holds.
+        /// Runs the method with this name that takes as many parameters as args holds, and returns
+        /// what it returns.
         /// </summary>
-        public static void LoadMethod(this object obj, string methodName, params object[] args)
+        public static object LoadMethod(this object obj, string methodName, params object[] args)
         {
             foreach (MethodInfo method in obj.GetType().GetMethods(AnyMember))
             {
                 if (method.Name == methodName && method.GetParameters().Length == args.Length)
                 {
-                    method.Invoke(obj, args);
-                    return;
+                    return method.Invoke(obj, args);
                 }
             }
             throw new MissingMethodException(obj.GetType().Name, methodName);

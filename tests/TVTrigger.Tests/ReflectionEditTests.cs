@@ -14,6 +14,11 @@ namespace TVTrigger.Tests
             {
                 lastLink = link;
             }
+
+            private int Twice(int n)
+            {
+                return 2 * n;
+            }
         }
 
         [Fact]
@@ -27,6 +32,7 @@ namespace TVTrigger.Tests
 
             target.LoadMethod("RunLink", "http://sharetv.org/shows/lost");
             Assert.Equal("http://sharetv.org/shows/lost", Target.lastLink);
+            Assert.Equal(6, target.LoadMethod("Twice", 3));
         }
     }
 }
