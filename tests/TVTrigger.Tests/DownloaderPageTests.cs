@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using CALMENO;
+using MonoTorrent.Client;
+using MonoTorrent.Common;
+using PelbeRix;
+using TDPC;
+using Xunit;
+
+namespace TVTrigger.Tests
+{
+    public class DownloaderPageTests : IDisposable
+    {
+        class MainFormFields
+        {
+            public Engine engine = new Engine();
+            public List<TaskbarNotifier> notifiers = new List<TaskbarNotifier>();
+
+            public void AddNotifier(TaskbarNotifier notifier)
+            {
+                notifiers.Add(notifier);
+            }
+
+            public static void FindAndKillProcess(string name)
+            {
+            }
+        }
+
+        readonly string dir = Path.Combine(Path.GetTempPath(), "tvt-" + Guid.NewGuid().ToString("N"));
+        readonly string file;
+        readonly MainFormFields main = new MainFormFields();
+
+        public DownloaderPageTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "Torrents"));
+            Directory.CreateDirectory(Path.Combine(dir, "Downloads"));
+            main.engine.dataPath = dir;
+            main.engine.settings.torrentDirectory = Path.Combine(dir, "Torrents");
+            main.engine.settings.downloadDirectory = Path.Combine(dir, "Downloads");
+            main.engine.settings.ShowTorrentInfoDialog = true;
+
+            file = Path.Combine(dir, "Torrents", "Show.torrent");
+            using (MemoryStream s = new MemoryStream())
+            {
+                Bencode(s, Dict("announce", "http://tracker.example/announce", "info", Dict(
+                    "name", "Show", "piece length", 16384L, "pieces", SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes("helloabc")),
+                    "files", new object[] { Dict("length", 5L, "path", new object[] { "a.txt" }), Dict("length", 3L, "path", new object[] { "sub", "b.txt" }) })));
+                File.WriteAllBytes(file, s.ToArray());
+            }
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        static void Bencode(MemoryStream s, object value)
+        {
+            byte[] bytes = value as byte[] ?? (value is string ? Encoding.UTF8.GetBytes((string)value) : null);
+            if (bytes != null)
+            {
+                byte[] length = Encoding.ASCII.GetBytes(bytes.Length + ":");
+                s.Write(length, 0, length.Length);
+                s.Write(bytes, 0, bytes.Length);
+            }
+            else if (value is long)
+            {
+                byte[] number = Encoding.ASCII.GetBytes("i" + value + "e");
+                s.Write(number, 0, number.Length);
+            }
+            else if (value is object[])
+            {
+                s.WriteByte((byte)'l');
+                foreach (object item in (object[])value)
+                    Bencode(s, item);
+                s.WriteByte((byte)'e');
+            }
+            else
+            {
+                s.WriteByte((byte)'d');
+                foreach (KeyValuePair<string, object> pair in (SortedDictionary<string, object>)value)
+                {
+                    Bencode(s, pair.Key);
+                    Bencode(s, pair.Value);
+                }
+                s.WriteByte((byte)'e');
+            }
+        }
+
+        static SortedDictionary<string, object> Dict(params object[] pairs)
+        {
+            SortedDictionary<string, object> d = new SortedDictionary<string, object>(StringComparer.Ordinal);
+            for (int i = 0; i < pairs.Length; i += 2)
+                d[(string)pairs[i]] = pairs[i + 1];
+            return d;
+        }
+
+        TorrentDownloaderPageControl ShowPage(Form form)
+        {
+            TorrentDownloaderPageControl page = new TorrentDownloaderPageControl();
+            form.Controls.Add(page);
+            form.Show();
+            page.SetMainForm(main);
+            Application.DoEvents();
+            return page;
+        }
+
+        static List<TorrentManager> Torrents(TorrentDownloaderPageControl page)
+        {
+            return (List<TorrentManager>)page.GetFieldValue("torrents");
+        }
+
+        [Fact]
+        public void TorrentAddedWithChosenFilesRunsPausesAndIsRestoredFromCurrentDownloads()
+        {
+            TcpListener busy = new TcpListener(IPAddress.Any, 0);
+            busy.Start();
+            int busyPort = ((IPEndPoint)busy.LocalEndpoint).Port;
+            main.engine.settings.listenPort = busyPort;
+
+            using (Form form = new Form())
+            {
+                TorrentDownloaderPageControl page = ShowPage(form);
+                busy.Stop();
+                Assert.True(main.engine.settings.listenPort > busyPort);
+                Assert.NotNull(page.GetFieldValue("engine"));
+
+                object[] listed = null;
+                Ui.WhileModal(() => { page.AddTorrent(file); return 0; }, info =>
+                {
+                    CheckedListBox files = (CheckedListBox)info.GetFieldValue("FilesListBox");
+                    listed = files.Items.Cast<object>().ToArray();
+                    files.SetItemChecked(1, false);
+                    ((CheckBox)info.GetFieldValue("DoNotShowCheckBox")).Checked = true;
+                    Ui.Click(Ui.Find(info, "OK"));
+                });
+
+                Assert.Equal(new object[] { "a.txt", Path.Combine("sub", "b.txt") }, listed);
+                TorrentManager manager = Torrents(page)[0];
+                Assert.Equal("Show", manager.Torrent.Name);
+                Assert.Equal(Priority.Normal, manager.Torrent.Files[0].Priority);
+                Assert.Equal(Priority.DoNotDownload, manager.Torrent.Files[1].Priority);
+                Assert.Equal(TorrentState.Downloading, manager.State);
+                Assert.False(main.engine.settings.ShowTorrentInfoDialog);
+                Assert.Single(main.notifiers);
+                Assert.Equal("Show", page.DownloadsList.Items[0].Text);
+
+                page.DownloadsList.Items[0].Selected = true;
+                Ui.Click((Control)page.GetFieldValue("Stop"));
+                Assert.Equal(TorrentState.Paused, manager.State);
+                Ui.Click((Control)page.GetFieldValue("Start"));
+                Assert.Equal(TorrentState.Downloading, manager.State);
+
+                page.shutdown();
+                Assert.Equal(TorrentState.Stopped, manager.State);
+            }
+
+            using (Form form = new Form())
+            {
+                TorrentDownloaderPageControl page = ShowPage(form);
+
+                TorrentManager manager = Torrents(page)[0];
+                Assert.Single(Torrents(page));
+                Assert.Equal("Show", manager.Torrent.Name);
+                Assert.Equal(Path.Combine(dir, "Downloads"), manager.SavePath);
+                Assert.Equal(Priority.DoNotDownload, manager.Torrent.Files[1].Priority);
+                Assert.Equal(TorrentState.Downloading, manager.State);
+                page.shutdown();
+            }
+        }
+
+        [Fact]
+        public void ACancelledDialogDeletesTheTorrentAndASecondAddIsRefused()
+        {
+            using (Form form = new Form())
+            {
+                TorrentDownloaderPageControl page = ShowPage(form);
+                string copy = Path.Combine(dir, "Copy.torrent");
+                File.Copy(file, copy);
+
+                Ui.WhileModal(() => { page.AddTorrent(file); return 0; }, info => Ui.Click(Ui.Find(info, "Cancel")));
+                Assert.False(File.Exists(file));
+                Assert.Empty(Torrents(page));
+                Assert.True(main.engine.settings.ShowTorrentInfoDialog);
+
+                main.engine.settings.ShowTorrentInfoDialog = false;
+                page.AddTorrent(copy);
+                page.AddTorrent(copy);
+                Assert.Single(Torrents(page));
+                Assert.Equal("Torrent Already Exists!", main.notifiers[1].GetFieldValue("strTitle"));
+                page.shutdown();
+            }
+        }
+    }
+}
