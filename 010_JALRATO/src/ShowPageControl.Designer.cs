@@ -108,7 +108,7 @@ namespace JALRATO
             this.panel1.Location = new System.Drawing.Point(10, 50);
             this.panel1.Name = "panel1";
             this.panel1.Padding = new System.Windows.Forms.Padding(0, 0, 0, 15);
-            this.panel1.Size = new System.Drawing.Size(580, 215);
+            this.panel1.Size = new System.Drawing.Size(580, 250);
             this.panel1.TabIndex = 1;
             // 
             // pictureBox1
@@ -118,7 +118,7 @@ namespace JALRATO
             this.pictureBox1.InitialImage = null;
             this.pictureBox1.Location = new System.Drawing.Point(0, 0);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(250, 200);
+            this.pictureBox1.Size = new System.Drawing.Size(250, 235);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox1.TabIndex = 0;
             this.pictureBox1.TabStop = false;
@@ -139,7 +139,7 @@ namespace JALRATO
             this.panel3.Location = new System.Drawing.Point(250, 0);
             this.panel3.Name = "panel3";
             this.panel3.Padding = new System.Windows.Forms.Padding(15, 5, 0, 0);
-            this.panel3.Size = new System.Drawing.Size(115, 200);
+            this.panel3.Size = new System.Drawing.Size(115, 235);
             this.panel3.TabIndex = 1;
             // 
             // StatusLabel
@@ -269,7 +269,7 @@ namespace JALRATO
             this.panel4.Location = new System.Drawing.Point(365, 0);
             this.panel4.Name = "panel4";
             this.panel4.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
-            this.panel4.Size = new System.Drawing.Size(215, 200);
+            this.panel4.Size = new System.Drawing.Size(215, 235);
             this.panel4.TabIndex = 2;
             // 
             // StatusLabel2
@@ -390,7 +390,7 @@ namespace JALRATO
             this.panel5.Controls.Add(this.FavLabel);
             this.panel5.Controls.Add(this.pictureBox2);
             this.panel5.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel5.Location = new System.Drawing.Point(0, 170);
+            this.panel5.Location = new System.Drawing.Point(0, 205);
             this.panel5.Name = "panel5";
             this.panel5.Size = new System.Drawing.Size(215, 30);
             this.panel5.TabIndex = 10;
@@ -445,7 +445,7 @@ namespace JALRATO
             this.multiPaneControl.Controls.Add(this.SimilarShowsPage);
             this.multiPaneControl.Controls.Add(this.AmazonPage);
             this.multiPaneControl.Dock = System.Windows.Forms.DockStyle.Top;
-            this.multiPaneControl.Location = new System.Drawing.Point(10, 265);
+            this.multiPaneControl.Location = new System.Drawing.Point(10, 300);
             this.multiPaneControl.Name = "multiPaneControl";
             this.multiPaneControl.SelectedPage = this.DescriptionPage;
             this.multiPaneControl.Size = new System.Drawing.Size(580, 200);
@@ -532,7 +532,7 @@ namespace JALRATO
             this.CastListView.Font = new System.Drawing.Font("Calibri", 11.52F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.CastListView.ForeColor = System.Drawing.Color.White;
             this.CastListView.FullRowSelect = true;
-            this.CastListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.CastListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.CastListView.Location = new System.Drawing.Point(0, 0);
             this.CastListView.MultiSelect = false;
             this.CastListView.Name = "CastListView";
@@ -564,7 +564,7 @@ namespace JALRATO
             this.CrewListView.Font = new System.Drawing.Font("Calibri", 11.52F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.CrewListView.ForeColor = System.Drawing.Color.White;
             this.CrewListView.FullRowSelect = true;
-            this.CrewListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.CrewListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.CrewListView.Location = new System.Drawing.Point(0, 0);
             this.CrewListView.MultiSelect = false;
             this.CrewListView.Name = "CrewListView";
@@ -597,7 +597,7 @@ namespace JALRATO
             this.OSTListView.Font = new System.Drawing.Font("Calibri", 11.52F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.OSTListView.ForeColor = System.Drawing.Color.White;
             this.OSTListView.FullRowSelect = true;
-            this.OSTListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.OSTListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.OSTListView.Location = new System.Drawing.Point(0, 0);
             this.OSTListView.MultiSelect = false;
             this.OSTListView.Name = "OSTListView";
@@ -653,7 +653,7 @@ namespace JALRATO
             this.AmazonListView.Font = new System.Drawing.Font("Calibri", 11.52F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.AmazonListView.ForeColor = System.Drawing.Color.White;
             this.AmazonListView.FullRowSelect = true;
-            this.AmazonListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.AmazonListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.AmazonListView.Location = new System.Drawing.Point(0, 0);
             this.AmazonListView.MultiSelect = false;
             this.AmazonListView.Name = "AmazonListView";

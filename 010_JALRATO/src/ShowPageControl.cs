@@ -531,8 +531,9 @@ namespace JALRATO
         }
 
         /// <summary>
-        /// An episode not loaded yet is loaded by the main form's LoadEpisodeInfo behind a loading
-        /// form, which the main form closes with OK when it is done; a cancel stays here.
+        /// A favourite's episodes come from its saved files. Any other episode not loaded yet is
+        /// loaded by the main form's LoadEpisodeInfo behind a loading form, which the main form
+        /// closes with OK when it is done; a cancel stays here.
         /// </summary>
         private void EpisodeList_Item_Click(object sender, EventArgs e)
         {
@@ -554,7 +555,7 @@ namespace JALRATO
 
             ReflectionEdit.SetFieldValue(mainForm, "EpisodeClass", episode);
 
-            if (!episode.InfoLoaded && Win32.IsConnectedToInternet())
+            if (!episode.InfoLoaded && !engine.settings.isFavoriteLink(ShowClass.ShareTVURL) && Win32.IsConnectedToInternet())
             {
                 TVTrigger.LoadingForm loadingForm = new TVTrigger.LoadingForm();
                 loadingForm.Size = this.FindForm().Size;

@@ -48,7 +48,7 @@ namespace HEvPC
             this.TonightListView.Font = new System.Drawing.Font("Calibri", 11.52F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.TonightListView.ForeColor = System.Drawing.Color.White;
             this.TonightListView.FullRowSelect = true;
-            this.TonightListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.TonightListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.TonightListView.Location = new System.Drawing.Point(0, 30);
             this.TonightListView.MultiSelect = false;
             this.TonightListView.Name = "TonightListView";

@@ -44,7 +44,7 @@ namespace HEvPC
             this.NewShowsListView.Font = new System.Drawing.Font("Calibri", 11.52F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.NewShowsListView.ForeColor = System.Drawing.Color.White;
             this.NewShowsListView.FullRowSelect = true;
-            this.NewShowsListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.NewShowsListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.NewShowsListView.Location = new System.Drawing.Point(0, 30);
             this.NewShowsListView.MultiSelect = false;
             this.NewShowsListView.Name = "NewShowsListView";

@@ -78,7 +78,7 @@ namespace SetPC
         {
             foreach (Control control in Controls)
             {
-                if (control != ShowsComboBox && control != FavoritesWizardCheckBox && control != SaveLabel && control != TitleLabel)
+                if (control != ShowsComboBox && control != ShowsLabel && control != FavoritesWizardCheckBox && control != SaveLabel && control != TitleLabel)
                     control.Enabled = enabled;
             }
         }
