@@ -94,7 +94,7 @@ namespace JALRATO
             else
                 InvokeResources.ChangeControlText(DesTextBox, ShowClass.Description);
 
-            InvokeResources.SetPictureBoxImageLocation(pictureBox1, ShowClass.GetImagePathOrURL());
+            BrPC.BrowsingPageControl.LoadPicture(pictureBox1, ShowClass.GetImagePathOrURL());
 
             if (ShowClass.isFaving)
                 UpdateFavButton(ShowClass.FavingState);

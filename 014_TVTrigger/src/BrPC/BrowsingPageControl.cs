@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using PelbeRix;
@@ -111,6 +112,40 @@ namespace BrPC
             return null;
         }
 
+        /// <summary>
+        /// Loads a picture from a file or the web on its own thread. Mono's PictureBox throws when
+        /// its ImageLocation changes while it is still loading, as when shows are picked quickly.
+        /// A picture that arrives after the box has moved on to another one is dropped.
+        /// </summary>
+        public static void LoadPicture(PictureBox pictureBox, string location)
+        {
+            pictureBox.Tag = location;
+            InvokeResources.SetPictureBoxImage(pictureBox, null);
+
+            new Thread(delegate ()
+            {
+                Image image = pictureBox.ErrorImage;
+                try
+                {
+                    if (location.StartsWith("http"))
+                    {
+                        using (WebClient client = new WebClient())
+                            image = Image.FromStream(new MemoryStream(client.DownloadData(location)));
+                    }
+                    else if (File.Exists(location))
+                    {
+                        image = ImageEdit.ImageFromFile(location);
+                    }
+                }
+                catch (SystemException) { }
+
+                if ((string)pictureBox.Tag == location)
+                {
+                    InvokeResources.SetPictureBoxImage(pictureBox, image);
+                }
+            }).Start();
+        }
+
         #endregion
 
         #region Letter & Search
@@ -164,14 +199,7 @@ namespace BrPC
             DesLabel.Text = show.Description == "" ? "-" : show.Description;
             RatingLabel2.Text = show.Rating;
 
-            if (File.Exists(show.GetSmallImagesLocalPath()))
-            {
-                ShowPictureBox.ImageLocation = show.GetSmallImagesLocalPath();
-            }
-            else
-            {
-                ShowPictureBox.ImageLocation = show.GetSmallImagesURL();
-            }
+            LoadPicture(ShowPictureBox, File.Exists(show.GetSmallImagesLocalPath()) ? show.GetSmallImagesLocalPath() : show.GetSmallImagesURL());
 
             if (show.isFaving)
             {
