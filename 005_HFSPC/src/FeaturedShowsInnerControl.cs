@@ -35,7 +35,7 @@ namespace HFSPC
             NetworkLabel.Text = "Network: " + show.Network.Name;
             GenreLabel.Text = "Genre: " + show.GenresString;
             DescriptionLabel.Text = show.Description;
-            pictureBox1.ImageLocation = show.PicURL;
+            BrPC.BrowsingPageControl.LoadPicture(pictureBox1, show.PicURL);
 
             // The featured entry is a copy read from FeaturedShows.xml; the faving state lives on
             // the engine's show with the same link.

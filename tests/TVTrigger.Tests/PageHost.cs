@@ -48,6 +48,7 @@ namespace TVTrigger.Tests
 
         public void GoToPage(string page) { Calls.Add("GoToPage " + page); }
         public void UpdateShowPageTree() { Calls.Add("UpdateShowPageTree"); }
+        public void UpdateEpisodePageTree() { Calls.Add("UpdateEpisodePageTree"); }
         public void SetMinimizeToTray(bool flag) { Calls.Add("SetMinimizeToTray " + flag); }
         public void UpdateNotifyIconColor() { Calls.Add("UpdateNotifyIconColor"); }
         public void RestartApplication(bool forceExit) { Calls.Add("RestartApplication"); }

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using HFSPC;
+using MIBETRA;
+using PelbeRix;
+using Xunit;
+
+namespace TVTrigger.Tests
+{
+    public class HomePageTests
+    {
+        [Fact]
+        public void AListingsDayListsARowPerEpisodeAndAShowNameOpensItsPage()
+        {
+            using (PageHost host = new PageHost())
+            using (Form form = new Form())
+            {
+                Show lost = new Show(host.engine, "Lost", "http://sharetv.org/shows/lost");
+                host.engine.Shows.Add("Lost", lost);
+                ListingsDay day = new ListingsDay();
+                day.SetDate(new DateTime(2011, 8, 1));
+                day.AddEpisode("Lost");
+                day.SetInfoToLastEp("1x02 on ABC at 8pm");
+                day.AddShowLinkToLastEp("http://sharetv.org/shows/lost");
+                day.AddEpisode("House");
+                day.SetInfoToLastEp("7x10 on FOX at 9:30pm");
+                ListingsInnerControl page = new ListingsInnerControl();
+                form.Controls.Add(page);
+                form.Show();
+                page.SetMainForm(host);
+
+                page.UpdateInfo(day);
+                Control row = page.flowLayoutPanel1.Controls[0];
+                Ui.Click(Ui.Find(row, "Lost"));
+
+                Assert.Equal(2, page.flowLayoutPanel1.Controls.Count);
+                Assert.NotNull(Ui.Find(page, new DateTime(2011, 8, 1).ToLongDateString()));
+                Assert.NotNull(Ui.Find(row, "1x02"));
+                Assert.NotNull(Ui.Find(row, "ABC"));
+                Assert.NotNull(Ui.Find(row, new DateTime(2011, 8, 1, 20, 0, 0).ToShortTimeString()));
+                Assert.NotNull(Ui.Find(page.flowLayoutPanel1.Controls[1], new DateTime(2011, 8, 1, 21, 30, 0).ToShortTimeString()));
+                Assert.Same(lost, host.ShowClass);
+                Assert.Equal(new List<string> { "GoToPage TV Show Info" }, host.Calls);
+
+                page.UpdateInfo(new ListingsDay());
+                Assert.Empty(page.flowLayoutPanel1.Controls);
+            }
+        }
+
+        [Fact]
+        public void TheFeaturedShowsSlideOnAndTheShownOneIsAddedToFavourites()
+        {
+            using (PageHost host = new PageHost())
+            using (Form form = new Form())
+            {
+                host.engine.settings.enableAnimation = false;
+                host.engine.FeaturedShows = new List<Show>();
+                foreach (string name in new[] { "Lost", "House" })
+                {
+                    host.engine.Shows.Add(name, new Show(host.engine, name, "http://sharetv.org/shows/" + name));
+                    Show featured = new Show(host.engine, name, "http://sharetv.org/shows/" + name);
+                    featured.Description = name + " is featured.";
+                    host.engine.FeaturedShows.Add(featured);
+                }
+                FeaturedShowsControl page = new FeaturedShowsControl();
+                form.Controls.Add(page);
+                form.Show();
+                page.setMainForm(host);
+                Assert.Equal("Lost", page.currentControl.ShowClass.Name);
+
+                Ui.Click((Label)page.GetFieldValue("nextButt"));
+                Assert.True(Ui.Until(() => page.currentControl.ShowClass.Name == "House" && !page.otherControl.Visible));
+                Ui.Click(Ui.Find(page.currentControl, "Add to Favorites"));
+                page.currentControl.UpdateFavButton(40);
+
+                Assert.NotNull(Ui.Find(page.currentControl, "House is featured."));
+                Assert.Equal(0, page.currentControl.Location.X);
+                Assert.Equal(new List<string> { "AddToFavorites House" }, host.Calls);
+                Assert.NotNull(Ui.Find(page.currentControl, "Adding... 40%"));
+            }
+        }
+    }
+}
