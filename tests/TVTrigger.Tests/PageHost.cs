@@ -32,18 +32,19 @@ namespace TVTrigger.Tests
         public object homeControl1;
         public object FavoriteshowsPage1;
         public List<string> Calls = new List<string>();
+        readonly string dir = Path.Combine(Path.GetTempPath(), "tvt-" + Guid.NewGuid().ToString("N"));
 
         public PageHost()
         {
-            engine.dataPath = Path.Combine(Path.GetTempPath(), "tvt-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(engine.dataPath);
+            Directory.CreateDirectory(dir);
+            engine.dataPath = dir;
             engine.settings = new Settings(engine);
             FavoriteshowsPage1 = this;
         }
 
         public void Dispose()
         {
-            Directory.Delete(engine.dataPath, true);
+            Directory.Delete(dir, true);
         }
 
         public void GoToPage(string page) { Calls.Add("GoToPage " + page); }

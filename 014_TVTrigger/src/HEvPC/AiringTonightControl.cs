@@ -25,14 +25,15 @@ namespace HEvPC
         }
 
         /// <summary>
-        /// Called after the listings refresh and after a favourite is added or removed.
+        /// Called on the interface thread after the listings refresh and after a favourite is added
+        /// or removed.
         /// </summary>
         public void UpdateInfo()
         {
             MIBETRA.ListingsControl listings = (MIBETRA.ListingsControl)ReflectionEdit.GetFieldValue(ReflectionEdit.GetFieldValue(mainForm, "homeControl1"), "listingsControl1");
             ListingsDay today = listings.GetTodaysListingsDayLocalTime();
 
-            InvokeResources.ClearListViewItems(TonightListView);
+            TonightListView.Items.Clear();
             for (int i = 0; i < today.listingEpisodes.Count; i++)
             {
                 ListingsEpisode episode = today.listingEpisodes[i];
@@ -43,7 +44,7 @@ namespace HEvPC
                     DateTime airs = episode.Airs.AddHours(TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).TotalHours);
                     ListViewItem item = new ListViewItem(new string[] { episode.ShowName, episode.Episode, airs.ToShortTimeString(), episode.Network });
                     item.Tag = episode.ShowLink;
-                    InvokeResources.AddListViewItem(TonightListView, item);
+                    TonightListView.Items.Add(item);
                 }
             }
         }

@@ -30,12 +30,18 @@ namespace HEvPC
         /// </summary>
         public void UpdateNewShows()
         {
+            if (NewShowsListView.InvokeRequired)
+            {
+                NewShowsListView.Invoke(new MethodInvoker(UpdateNewShows));
+                return;
+            }
+
             List<NewShow> newShows = SaveLoad.LoadNewShowsNames(engine.dataPath);
 
-            InvokeResources.ClearListViewItems(NewShowsListView);
+            NewShowsListView.Items.Clear();
             for (int i = 0; i < newShows.Count; i++)
             {
-                InvokeResources.AddListViewItem(NewShowsListView, new ListViewItem(new string[] { newShows[i].Name, newShows[i].DateAdded.ToShortDateString() }));
+                NewShowsListView.Items.Add(new ListViewItem(new string[] { newShows[i].Name, newShows[i].DateAdded.ToShortDateString() }));
             }
         }
 
