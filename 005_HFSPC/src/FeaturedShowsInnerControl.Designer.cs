@@ -96,7 +96,7 @@ namespace HFSPC
             this.FavButt.ForeColor = System.Drawing.Color.White;
             this.FavButt.Location = new System.Drawing.Point(285, 122);
             this.FavButt.Name = "FavButt";
-            this.FavButt.Size = new System.Drawing.Size(170, 25);
+            this.FavButt.Size = new System.Drawing.Size(210, 25);
             this.FavButt.TabIndex = 5;
             this.FavButt.Text = "Add to Favorites";
             this.FavButt.Click += new System.EventHandler(this.FavButt_Click);
@@ -106,7 +106,7 @@ namespace HFSPC
             this.InfoButt.Cursor = System.Windows.Forms.Cursors.Hand;
             this.InfoButt.Font = new System.Drawing.Font("Calibri", 14.4F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.InfoButt.ForeColor = System.Drawing.Color.White;
-            this.InfoButt.Location = new System.Drawing.Point(465, 122);
+            this.InfoButt.Location = new System.Drawing.Point(505, 122);
             this.InfoButt.Name = "InfoButt";
             this.InfoButt.Size = new System.Drawing.Size(100, 25);
             this.InfoButt.TabIndex = 6;

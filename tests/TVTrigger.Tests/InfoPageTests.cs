@@ -28,7 +28,7 @@ namespace TVTrigger.Tests
                 Season season = new Season(1);
                 season.Add(NewEpisode(host.engine, "Pilot", 1));
                 Episode second = NewEpisode(host.engine, "Tabula Rasa", 2);
-                second.EpDate = "Sep/22/2004";
+                second.EpDate = new System.DateTime(2004, 9, 22).ToShortDateString();
                 second.Rating = "8.4";
                 second.Directors.Add(new Person(host.engine, "Jack Bender", "Director", "-", "Crew"));
                 second.GuestStars.Add(new Person(host.engine, "Ian Somerhalder", "Boone", "-", "Cast"));

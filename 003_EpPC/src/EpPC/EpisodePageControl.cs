@@ -802,7 +802,7 @@ namespace EpPC
 
 				InvokeResources.ChangeControlText(this.EpNumLabel2, this.EpisodeClass.EpSNum + "");
 
-				if (this.EpisodeClass.ConvertToDateTime(this.EpisodeClass.EpDate))
+				if (DateTime.TryParse(this.EpisodeClass.EpDate, out this.EpisodeClass.Date))
 					InvokeResources.ChangeControlText(this.EpAirdateLabel2, this.EpisodeClass.Date.ToLongDateString());
 				else
 					InvokeResources.ChangeControlText(this.EpAirdateLabel2, this.EpisodeClass.EpDate);
