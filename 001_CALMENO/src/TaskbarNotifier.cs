@@ -1173,6 +1173,7 @@ namespace CALMENO
                             // 4 is SW_SHOWNOACTIVATE, so the popup shows without taking focus from
                             // the window in use.
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
+                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1244,6 +1245,7 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
+                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1312,6 +1314,7 @@ namespace CALMENO
 
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
+                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1375,6 +1378,7 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
+                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1440,6 +1444,7 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
+                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1505,6 +1510,7 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
+                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1572,6 +1578,7 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
+                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1596,6 +1603,8 @@ namespace CALMENO
 		}
 		
         // ShowWindow SW_SHOWNOACTIVATE causes the window to be displayed in its current state, but the currently active window remains active.
+        // Each call is followed by ShowControl, which shows the popup where ShowWindow has no window
+        // to show (under Mono); where ShowWindow showed it, the form is already visible.
 		[DllImport("user32.dll")]
 		static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 		/// <summary>

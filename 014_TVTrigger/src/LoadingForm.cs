@@ -12,6 +12,8 @@ namespace TVTrigger
         public LoadingForm()
         {
             InitializeComponent();
+            // A fast loader may close the form before ShowDialog: its Invoke needs the handle.
+            CreateHandle();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

@@ -190,8 +190,8 @@ namespace TVTrigger
             SetSettingsTree();
             SetHelpTree();
 
-            // The handlers are attached to every known show once. Shows added later are not
-            // covered here.
+            // The handlers are attached to every known show once; the data updater's new shows
+            // get them when it completes.
             foreach (KeyValuePair<string, PelbeRix.Show> pair in engine.Shows)
             {
                 pair.Value.UpdateFavingState += new EventHandler(MainForm_UpdateFavingState);
@@ -1085,11 +1085,11 @@ namespace TVTrigger
                                             {
                                                 showPageControl1.CloseAllThreads();
 
-                                                LoadShowGeneralInfo();
-
                                                 loadingForm = new LoadingForm();
                                                 loadingForm.Size = this.Size;
                                                 loadingForm.Location = this.Location;
+
+                                                LoadShowGeneralInfo();
                                                 dialogResult = loadingForm.ShowDialog();
 
                                                 // The show's loader threads are stopped only when
@@ -1198,11 +1198,11 @@ namespace TVTrigger
                                     Engine.CloseThread(ProfileInfoThread);
 
                                     ProfileInfoThread = new Thread(LoadProfileInfo);
-                                    ProfileInfoThread.Start();
-
                                     loadingForm = new LoadingForm();
                                     loadingForm.Size = this.Size;
                                     loadingForm.Location = this.Location;
+
+                                    ProfileInfoThread.Start();
                                     dialogResult = loadingForm.ShowDialog();
 
                                     Engine.CloseThread(ProfileInfoThread);
@@ -1257,11 +1257,11 @@ namespace TVTrigger
                                     Engine.CloseThread(NetworkInfoThread);
 
                                     NetworkInfoThread = new Thread(LoadNetworkInfo);
-                                    NetworkInfoThread.Start();
-
                                     loadingForm = new LoadingForm();
                                     loadingForm.Size = this.Size;
                                     loadingForm.Location = this.Location;
+
+                                    NetworkInfoThread.Start();
                                     dialogResult = loadingForm.ShowDialog();
 
                                     Engine.CloseThread(NetworkInfoThread);
@@ -2923,6 +2923,17 @@ namespace TVTrigger
 
         private void dataUpdateBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // The shows the updater added get the handlers the known shows got at start.
+            foreach (KeyValuePair<string, PelbeRix.Show> pair in engine.Shows)
+            {
+                pair.Value.UpdateFavingState -= new EventHandler(MainForm_UpdateFavingState);
+                pair.Value.GeneralInfo_DoneLoading -= new EventHandler(MainForm_GeneralInfo_DoneLoading);
+                pair.Value.Rating_DoneLoading -= new EventHandler(MainForm_Rating_DoneLoading);
+                pair.Value.UpdateFavingState += new EventHandler(MainForm_UpdateFavingState);
+                pair.Value.GeneralInfo_DoneLoading += new EventHandler(MainForm_GeneralInfo_DoneLoading);
+                pair.Value.Rating_DoneLoading += new EventHandler(MainForm_Rating_DoneLoading);
+            }
+
             if (engine.settings.notifyNewSeries && dataUpdater.hasRecentlyAddedShows)
             {
                 AddNotifier(new TaskbarNotifier());
