@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BrPC;
@@ -9,35 +12,74 @@ namespace TVTrigger.Tests
 {
     public class BrowsePageTests
     {
+        /// <summary>
+        /// Through the main form, which fills the list and loads its pictures.
+        /// </summary>
         [Fact]
-        public void ALetterListsItsShowsAndASearchWaitsForTheListBeingFilled()
+        public void ALetterAndASearchListTheirShows()
+        {
+            string dataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            if (Directory.Exists(dataPath))
+                Directory.Delete(dataPath, true);
+            Directory.CreateDirectory(dataPath);
+            SortedDictionary<string, Show> shows = new SortedDictionary<string, Show>();
+            foreach (string name in new[] { "Lost", "House", "The Lying Game", "Leverage" })
+                shows.Add(name, new Show(null, name, "http://sharetv.org/shows/" + name));
+            SaveLoad.SaveShowsShareTVInfo(shows, dataPath);
+
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    BrowsingPageControl page = form.browsingPage1;
+                    // The form is not shown, so the list gets its window here: the main form's
+                    // workers then add its items on this thread, as they do in the program.
+                    Assert.NotEqual(IntPtr.Zero, page.ResultsPanel.Handle);
+
+                    Ui.Click((Control)page.GetFieldValue("alphabetPanel1").GetFieldValue("LLabel"));
+                    Assert.True(Ui.Until(() => Names(page).SequenceEqual(new[] { "Leverage", "Lost", "The Lying Game" }) && Idle(form)));
+
+                    ((TextBox)page.GetFieldValue("SearchTextBox")).Text = "hou";
+                    Ui.Click((Control)page.GetFieldValue("SearchLabel"));
+                    Assert.True(Ui.Until(() => Names(page).SequenceEqual(new[] { "House" }) && Idle(form)));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dataPath, true);
+            }
+        }
+
+        [Fact]
+        public void ASearchMadeWhileTheListFillsWaitsForIt()
         {
             using (PageHost host = new PageHost())
-            using (Form form = new Form())
             {
-                foreach (string name in new[] { "Lost", "House", "The Lying Game", "Leverage" })
-                    host.engine.Shows.Add(name, new Show(host.engine, name, "http://sharetv.org/shows/" + name));
+                host.engine.Shows.Add("House", new Show(host.engine, "House", "http://sharetv.org/shows/house"));
                 ManualResetEvent release = new ManualResetEvent(false);
                 host.backgroundWorker1.DoWork += delegate { release.WaitOne(); };
                 BrowsingPageControl page = new BrowsingPageControl();
-                form.Controls.Add(page);
-                form.Show();
                 page.SetMainForm(host);
-
-                Ui.Click(Ui.Find(page, "L"));
-
-                Assert.Equal(new List<string> { "Leverage", "Lost", "The Lying Game" }, host.ResultsNames);
-                Assert.True(host.backgroundWorker1.IsBusy);
+                host.backgroundWorker1.RunWorkerAsync();
 
                 ((TextBox)page.GetFieldValue("SearchTextBox")).Text = "hou";
-                Ui.Click(Ui.Find(page, "Search"));
+                Ui.Click((Control)page.GetFieldValue("SearchLabel"));
+                release.Set();
 
-                Assert.Equal('-', page.letter);
                 Assert.Equal(new List<string> { "House" }, host.TmpResultNames);
                 Assert.True(host.ReRunBackgroundWorker);
-                Assert.Equal(3, host.ResultsNames.Count);
-                release.Set();
+                Assert.Null(host.ResultsNames);
             }
+        }
+
+        static bool Idle(MainForm form)
+        {
+            return !form.backgroundWorker1.IsBusy && !form.MiniImagesThreads.Exists(worker => worker.IsBusy);
+        }
+
+        static IEnumerable<string> Names(BrowsingPageControl page)
+        {
+            return page.ResultsPanel.Items.Cast<ListViewItem>().Select(item => item.Text);
         }
 
         [Fact]

@@ -55,14 +55,16 @@ namespace BrPC
 
         /// <summary>
         /// While the main form is still filling the list or loading its images, the names wait in
-        /// TmpResultNames and the main form runs them when its last worker completes.
+        /// TmpResultNames and the main form runs them when its last worker completes. The image
+        /// workers themselves are asked, since their count is kept on several threads.
         /// </summary>
         public void UpdateResults(List<string> names)
         {
             BackgroundWorker worker = (BackgroundWorker)ReflectionEdit.GetFieldValue(mainForm, "backgroundWorker1");
             Thread createShows = (Thread)ReflectionEdit.GetFieldValue(mainForm, "CreateShowsThread");
+            List<BackgroundWorker> imageWorkers = (List<BackgroundWorker>)ReflectionEdit.GetFieldValue(mainForm, "MiniImagesThreads");
 
-            if (worker.IsBusy || (int)ReflectionEdit.GetFieldValue(mainForm, "BrowseImagesLoading") > 0 || (createShows != null && createShows.IsAlive))
+            if (worker.IsBusy || imageWorkers.Exists(imageWorker => imageWorker.IsBusy) || (createShows != null && createShows.IsAlive))
             {
                 ReflectionEdit.SetFieldValue(mainForm, "TmpResultNames", names);
                 ReflectionEdit.SetFieldValue(mainForm, "ReRunBackgroundWorker", true);
@@ -70,7 +72,8 @@ namespace BrPC
             }
 
             ReflectionEdit.SetFieldValue(mainForm, "ResultsNames", names);
-            ((List<BackgroundWorker>)ReflectionEdit.GetFieldValue(mainForm, "MiniImagesThreads")).Clear();
+            ReflectionEdit.SetFieldValue(mainForm, "ReRunBackgroundWorker", false);
+            imageWorkers.Clear();
             ReflectionEdit.SetFieldValue(mainForm, "miniImagesDoneCount", 0);
 
             worker.RunWorkerAsync();
