@@ -21,9 +21,10 @@ namespace CALMENO
             InitializeComponent();
         }
 
+        // "No theme" or "Can't play" also counts, so that the next page's Stop clears it.
         public bool Playing()
         {
-            return player != null;
+            return player != null || playLabel.Text != "Play";
         }
 
         public void Stop()
@@ -38,7 +39,7 @@ namespace CALMENO
 
         private void playLabel_Click(object sender, EventArgs e)
         {
-            if (Playing())
+            if (player != null)
             {
                 Stop();
                 return;

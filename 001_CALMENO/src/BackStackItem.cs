@@ -22,6 +22,7 @@ namespace CALMENO
             this.Font = new Font("Calibri", 11.52F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.DoubleBuffered = true;
             this.Height = 15;
+            this.Margin = new Padding(0);
         }
 
         public string text

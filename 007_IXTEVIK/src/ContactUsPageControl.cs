@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -116,7 +115,7 @@ namespace IXTEVIK
 
         private void LinkLabel_Click(object sender, EventArgs e)
         {
-            Process.Start(new ProcessStartInfo(((Label)sender).Text));
+            PelbeRix.ReflectionEdit.LoadMethod(this.FindForm(), "RunLink", new object[] { ((Label)sender).Text });
         }
     }
 }

@@ -531,9 +531,7 @@ namespace JALRATO
         }
 
         /// <summary>
-        /// A favourite's episodes come from its saved files. Any other episode not loaded yet is
-        /// loaded by the main form's LoadEpisodeInfo behind a loading form, which the main form
-        /// closes with OK when it is done; a cancel stays here.
+        /// The main form loads the episode if it has to, behind a loading form.
         /// </summary>
         private void EpisodeList_Item_Click(object sender, EventArgs e)
         {
@@ -554,26 +552,6 @@ namespace JALRATO
             }
 
             ReflectionEdit.SetFieldValue(mainForm, "EpisodeClass", episode);
-
-            if (!episode.InfoLoaded && !engine.settings.isFavoriteLink(ShowClass.ShareTVURL) && Win32.IsConnectedToInternet())
-            {
-                TVTrigger.LoadingForm loadingForm = new TVTrigger.LoadingForm();
-                loadingForm.Size = this.FindForm().Size;
-                loadingForm.Location = this.FindForm().Location;
-                ReflectionEdit.SetFieldValue(mainForm, "loadingForm", loadingForm);
-
-                Thread thread = new Thread(delegate () { ReflectionEdit.LoadMethod(mainForm, "LoadEpisodeInfo"); });
-                thread.Start();
-
-                DialogResult result = loadingForm.ShowDialog();
-                Engine.CloseThread(thread);
-
-                if (result != DialogResult.OK)
-                {
-                    return;
-                }
-            }
-
             ReflectionEdit.LoadMethod(mainForm, "GoToPage", new object[] { "Episode Info" });
         }
 

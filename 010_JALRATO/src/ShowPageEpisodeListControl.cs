@@ -268,6 +268,9 @@ namespace JALRATO {
         private void label1_Click(object sender, EventArgs e) {
             ButtonClickEvent(sender, e);
             Expanded = !Expanded;
+            // Hidden while collapsed, as the favourites' season lists do: Mono loses the rows of a
+            // list view that was squeezed to no height.
+            EpisodeListView.Visible = Expanded;
             if (Expanded) {
                 label1.ForeColor = Color.FromArgb(13, 139, 228);
                 this.Height = PelbeRix.ListViewEdit.GetListViewPrefdHeight(this.EpisodeListView) + label1.Height;

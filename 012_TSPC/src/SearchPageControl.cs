@@ -422,6 +422,8 @@ namespace TSPC
             try
             {
                 RSSDoc.Load(rssReader);
+                // The reader holds its connection until closed, and Mono opens only two to a site.
+                rssReader.Close();
                 for (int Index = 0; Index < RSSDoc.ChildNodes.Count; Index++)
                 {
                     if (RSSDoc.ChildNodes[Index].Name == "rss")
@@ -494,6 +496,7 @@ namespace TSPC
             try
             {
                 RSSDoc.Load(rssReader);
+                rssReader.Close();
                 for (int Index = 0; Index < RSSDoc.ChildNodes.Count; Index++)
                 {
                     if (RSSDoc.ChildNodes[Index].Name == "rss")
@@ -580,6 +583,7 @@ namespace TSPC
             try
             {
                 RSSDoc.Load(rssReader);
+                rssReader.Close();
                 for (int Index = 0; Index < RSSDoc.ChildNodes.Count; Index++)
                 {
                     if (RSSDoc.ChildNodes[Index].Name == "rss")

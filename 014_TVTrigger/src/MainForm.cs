@@ -638,7 +638,7 @@ namespace TVTrigger
 
         /// <summary>
         /// Only absolute http and https URLs are opened. Anything else is ignored, so a value like
-        /// "-" never reaches Process.Start.
+        /// "-" never reaches Process.Start. A system with no program for web links gets a message.
         /// </summary>
         public static void RunLink(string strURL)
         {
@@ -648,7 +648,14 @@ namespace TVTrigger
             }
 
             ProcessStartInfo psi = new ProcessStartInfo(strURL);
-            Process.Start(psi);
+            try
+            {
+                Process.Start(psi);
+            }
+            catch (Exception ex)
+            {
+                JALNERO.TriggerBox.Appear(ex.Message + "\n" + strURL, "Link Exception");
+            }
         }
 
         private static bool IsWebLink(string url)
@@ -1160,6 +1167,25 @@ namespace TVTrigger
                             #region Check if it's loaded
                             if (!IsGoingBack)
                             {
+                                // A favourite's episodes come from its saved files; any other
+                                // episode is loaded once, behind a loading form.
+                                if (!EpisodeClass.InfoLoaded && !engine.settings.isFavoriteLink(ShowClass.ShareTVURL) && Win32.IsConnectedToInternet())
+                                {
+                                    Thread episodeInfoThread = new Thread(LoadEpisodeInfo);
+                                    loadingForm = new LoadingForm();
+                                    loadingForm.Size = this.Size;
+                                    loadingForm.Location = this.Location;
+
+                                    episodeInfoThread.Start();
+                                    dialogResult = loadingForm.ShowDialog();
+
+                                    Engine.CloseThread(episodeInfoThread);
+
+                                    if (dialogResult != DialogResult.OK)
+                                    {
+                                        GoAhead = false;
+                                    }
+                                }
                                 episodePageControl1.UpdateEpisodeInfo(EpisodeClass);
                                 UpdateEpTree();
                             }
@@ -1432,9 +1458,9 @@ namespace TVTrigger
         {
             try
             {
+                // GoToPage shows the episode once the loading form closes: under Mono, a page
+                // filled from this thread stops painting.
                 EpisodeClass.LoadEpInfoWeb();
-
-                episodePageControl1.UpdateEpisodeInfo(EpisodeClass);
 
                 loadingForm.Invoke(new CloseLoadingForm(CloseLoadingForm));
             }
@@ -2865,7 +2891,7 @@ namespace TVTrigger
             if (ShowClass.TVRageURL != "-" && IsWebLink(ShowClass.TVRageURL))
             {
                 ProcessStartInfo processStartInfo = new ProcessStartInfo(this.ShowClass.TVRageURL);
-                Process.Start(processStartInfo);
+                RunLink(processStartInfo.FileName);
             }
         }
 
@@ -2874,7 +2900,7 @@ namespace TVTrigger
             if (ShowClass.ShareTVURL != "-" && IsWebLink(ShowClass.ShareTVURL))
             {
                 ProcessStartInfo processStartInfo = new ProcessStartInfo(this.ShowClass.ShareTVURL);
-                Process.Start(processStartInfo);
+                RunLink(processStartInfo.FileName);
             }
         }
 
@@ -3145,13 +3171,13 @@ namespace TVTrigger
         private void picBxTwitter_Click(object sender, EventArgs e)
         {
             ProcessStartInfo ps = new ProcessStartInfo("http://twitter.com/#!/example_app");
-            Process.Start(ps);
+            RunLink(ps.FileName);
         }
 
         private void picBxFacebook_Click(object sender, EventArgs e)
         {
             ProcessStartInfo ps = new ProcessStartInfo("http://www.facebook.com/example.app");
-            Process.Start(ps);
+            RunLink(ps.FileName);
         }
 
         private void picBxDollar_MouseEnter(object sender, EventArgs e)
@@ -3167,7 +3193,7 @@ namespace TVTrigger
         private void picBxDollar_Click(object sender, EventArgs e)
         {
             ProcessStartInfo ps = new ProcessStartInfo("https://www.paypal.com/cgi-bin/webscr?cmd=_s-xclick&hosted_button_id=YOUR_BUTTON_ID");
-            Process.Start(ps);
+            RunLink(ps.FileName);
         }
     }
 }
