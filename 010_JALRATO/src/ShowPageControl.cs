@@ -109,7 +109,7 @@ namespace JALRATO
             OSTThread = new Thread(LoadOSTInfo);
             OSTThread.Start();
 
-            ReflectionEdit.LoadMethod(mainForm, "UpdateShowPageTree");
+            InvokeOnForm(new MethodInvoker(UpdateShowPageTree));
         }
 
         /// <summary>
@@ -126,20 +126,20 @@ namespace JALRATO
                 InvokeResources.ChangeControlText(treeLabel, "Loading Cast...");
                 try { if (web && ShowClass.CastNames == null) ShowClass.LoadCastMembersWeb(); }
                 catch (SystemException) { }
-                CastListView.Invoke(new FillCast(FillCastList), new object[] { ShowClass.CastNames, ShowClass.CastRoles });
-                ReflectionEdit.LoadMethod(mainForm, "UpdateShowPageTree");
+                InvokeOnForm(new FillCast(FillCastList), ShowClass.CastNames, ShowClass.CastRoles);
+                InvokeOnForm(new MethodInvoker(UpdateShowPageTree));
 
                 InvokeResources.ChangeControlText(treeLabel, "Loading Crew...");
                 try { if (web && ShowClass.CrewNames == null) ShowClass.LoadCrewMembersWeb(); }
                 catch (SystemException) { }
-                CrewListView.Invoke(new FillCrew(FillCrewList), new object[] { ShowClass.CrewNames, ShowClass.CrewRoles });
-                ReflectionEdit.LoadMethod(mainForm, "UpdateShowPageTree");
+                InvokeOnForm(new FillCrew(FillCrewList), ShowClass.CrewNames, ShowClass.CrewRoles);
+                InvokeOnForm(new MethodInvoker(UpdateShowPageTree));
 
                 InvokeResources.ChangeControlText(treeLabel, "Loading Similar Shows...");
                 try { if (web && ShowClass.SimilarShows == null) ShowClass.LoadSimilarShowsWeb(); }
                 catch (SystemException) { }
-                SimilarShowsListView.Invoke(new FillSimilarShowsList(FillSimilarList), new object[] { ShowClass.SimilarShows });
-                ReflectionEdit.LoadMethod(mainForm, "UpdateShowPageTree");
+                InvokeOnForm(new FillSimilarShowsList(FillSimilarList), ShowClass.SimilarShows);
+                InvokeOnForm(new MethodInvoker(UpdateShowPageTree));
 
                 InvokeResources.ChangeControlText(treeLabel, "Loading Episodes...");
                 try
@@ -151,8 +151,8 @@ namespace JALRATO
                     }
                 }
                 catch (SystemException) { }
-                EpisodesPanel.Invoke(new FillEpisodes(FillEpisodeList), new object[] { ShowClass.Seasons, ShowClass.Special });
-                ReflectionEdit.LoadMethod(mainForm, "UpdateShowPageTree");
+                InvokeOnForm(new FillEpisodes(FillEpisodeList), ShowClass.Seasons, ShowClass.Special);
+                InvokeOnForm(new MethodInvoker(UpdateShowPageTree));
 
                 InvokeResources.ChangeControlText(treeLabel, "");
             }
@@ -172,8 +172,8 @@ namespace JALRATO
             {
                 try { if (web && ShowClass.OST == null) ShowClass.LoadOST(); }
                 catch (SystemException) { }
-                OSTListView.Invoke(new FillOSTList(FillOSTAlbums), new object[] { ShowClass.OST });
-                ReflectionEdit.LoadMethod(mainForm, "UpdateShowPageTree");
+                InvokeOnForm(new FillOSTList(FillOSTAlbums), ShowClass.OST);
+                InvokeOnForm(new MethodInvoker(UpdateShowPageTree));
 
                 try { if (web && ShowClass.OfficialURL == "-") ShowClass.LoadOfficialLink(); }
                 catch (SystemException) { }
@@ -214,7 +214,7 @@ namespace JALRATO
                 using (WebResponse response = request.GetResponse())
                 {
                     ItemSearchResponse search = new ItemSearchResponse(response.GetResponseStream());
-                    AmazonListView.Invoke((MethodInvoker)delegate { FillAmazonItems(search.items); });
+                    InvokeOnForm((MethodInvoker)delegate { FillAmazonItems(search.items); });
                 }
             }
             catch (ThreadInterruptedException) { }
@@ -248,6 +248,35 @@ namespace JALRATO
             string signature = Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes("GET\nwebservices.amazon.com\n/onca/xml\n" + query)));
 
             return "http://webservices.amazon.com/onca/xml?" + query + "&Signature=" + Uri.EscapeDataString(signature);
+        }
+
+        /// <summary>
+        /// Runs the call on the main window's thread. Mono runs Control.Invoke on the calling
+        /// thread while the control has no window yet, as the show menu's tree and these lists
+        /// have until they first show, and two loaders then change one list at once.
+        /// </summary>
+        void InvokeOnForm(Delegate method, params object[] args)
+        {
+            Form form = FindForm();
+
+            if (form != null && form.IsHandleCreated && form.InvokeRequired)
+            {
+                form.Invoke(method, args);
+                return;
+            }
+            try
+            {
+                method.DynamicInvoke(args);
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        void UpdateShowPageTree()
+        {
+            ReflectionEdit.LoadMethod(mainForm, "UpdateShowPageTree");
         }
 
         public void CloseAllThreads()
@@ -561,6 +590,9 @@ namespace JALRATO
                 loadingForm.Size = this.FindForm().Size;
                 loadingForm.Location = this.FindForm().Location;
                 ReflectionEdit.SetFieldValue(mainForm, "loadingForm", loadingForm);
+                // The main form closes it through Invoke, which needs its window even when the
+                // episode is in before the form shows.
+                IntPtr handle = loadingForm.Handle;
 
                 Thread thread = new Thread(delegate () { ReflectionEdit.LoadMethod(mainForm, "LoadEpisodeInfo"); });
                 thread.Start();
