@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using PelbeRix;
 using SetPC;
@@ -34,6 +36,48 @@ namespace TVTrigger.Tests
                 Assert.Equal(Notification.NotifyAndDownload, read.torrentFound);
                 Assert.Equal(FavdDoubleClick.Directory, read.doubleClick);
                 Assert.Contains("ReSelectedSelected", host.Calls);
+            }
+        }
+
+        /// <summary>
+        /// The update the main form starts after its prompt: the update server's version 0 counts
+        /// as newer than -1.
+        /// </summary>
+        [Fact]
+        public void TheSoftwareUpdateWritesItsListAndRestarts()
+        {
+            WebStandIn.Server server = new WebStandIn.Server(0);
+            server.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
+
+            try
+            {
+                using (PageHost host = new PageHost())
+                {
+                    host.engine.settings.currVersion = "-1";
+                    GeneralSettingsControl page = new GeneralSettingsControl();
+                    page.SetMainForm(host);
+
+                    // The update's message box is answered while the worker runs; a slow server
+                    // still gets ten seconds.
+                    Ui.WhileModal(() =>
+                    {
+                        page.backgroundWorker1.RunWorkerAsync();
+                        DateTime deadline = DateTime.Now.AddSeconds(10);
+                        while (!host.Calls.Contains("RestartApplication") && DateTime.Now < deadline)
+                            Application.DoEvents();
+                        return 0;
+                    }, box => Ui.Click(Ui.Find(box, "OK")));
+
+                    Assert.Contains("RestartApplication", host.Calls);
+                    System.Xml.XmlDocument update = new System.Xml.XmlDocument();
+                    update.Load(Path.Combine(host.engine.dataPath, "TVTUpdate.xml"));
+                    Assert.Equal("0", update.SelectSingleNode("/Update/Version").InnerText);
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = null;
             }
         }
     }
