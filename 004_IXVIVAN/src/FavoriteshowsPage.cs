@@ -519,10 +519,10 @@ namespace IXVIVAN
         private void button1_Click(object sender, EventArgs e)
         {
             // Runs only with a selection, since Monitor is enabled only then. Monitoring toggles
-            // in MonitoredShows and settings together, and turning it on starts a torrent check at
-            // once. The item's monitor icon is flipped to match.
+            // from the show's settings, which an add and the settings page also set, and turning
+            // it on starts a torrent check at once. The item's monitor icon follows.
             Show show = FavedShows[GetShowIndex(((FavsItemControl)flowLayoutPanel1.Controls[selectedIndex]).TitleLabel.Text)];
-            if (!MonitoredShows.Contains(show.Name))
+            if (!engine.settings.GetShowSettingsByName(show.Name).monitored)
             {
                 MonitoredShows.Add(show.Name);
                 engine.settings.GetShowSettingsByName(show.Name).monitored = true;
@@ -531,11 +531,11 @@ namespace IXVIVAN
             }
             else
             {
-                MonitoredShows.RemoveAt(MonitoredShows.IndexOf(show.Name));
+                MonitoredShows.Remove(show.Name);
                 engine.settings.GetShowSettingsByName(show.Name).monitored = false;
                 pictureBox4.Image = Properties.Resources.ledlightred_50;
             }
-            ((FavsItemControl)flowLayoutPanel1.Controls[selectedIndex]).monitorPictureBox.Visible = !((FavsItemControl)flowLayoutPanel1.Controls[selectedIndex]).monitorPictureBox.Visible;
+            ((FavsItemControl)flowLayoutPanel1.Controls[selectedIndex]).monitorPictureBox.Visible = engine.settings.GetShowSettingsByName(show.Name).monitored;
             SaveFavorites();
         }
         #endregion

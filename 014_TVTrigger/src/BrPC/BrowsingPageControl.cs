@@ -39,6 +39,10 @@ namespace BrPC
         {
             mainForm = mainform;
             engine = (Engine)ReflectionEdit.GetFieldValue(mainForm, "engine");
+            // Mono runs an Invoke on the thread that made the handle, so the main form's workers
+            // must not make the handles of the controls they show.
+            InvokeResources.GetControlHandle(pictureBox4);
+            InvokeResources.GetControlHandle(label2);
         }
 
         #region Results
