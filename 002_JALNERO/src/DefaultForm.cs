@@ -123,12 +123,21 @@ namespace JALNERO
             this.titleLabel.Text = this.Text;
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        /// <summary>
+        /// A window that is deactivating, as the main window is once its close-time save has run,
+        /// only hides: Form_Deactivated ends the program, after the downloader has saved its state.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            base.OnFormClosed(e);
-            if (deactivating && Form_Deactivated != null)
+            base.OnFormClosing(e);
+            if (deactivating && !e.Cancel)
             {
-                Form_Deactivated(this, e);
+                e.Cancel = true;
+                Hide();
+                if (Form_Deactivated != null)
+                {
+                    Form_Deactivated(this, e);
+                }
             }
         }
 

@@ -12,7 +12,7 @@ namespace TVTrigger.Tests
     public class FavoritesPageTests
     {
         [Fact]
-        public void TheFavouritesPageListsAFavouriteFromItsSavedInfo()
+        public void TheFavouritesPageListsAFavouriteFromItsSavedInfoAndMonitorsItAsItsSettingsSay()
         {
             using (PageHost host = new PageHost())
             using (Form form = new Form())
@@ -30,7 +30,7 @@ namespace TVTrigger.Tests
                 Show lost = new Show(host.engine, "Lost", link);
                 lost.Genres = new List<string> { "Drama" };
                 host.engine.Shows.Add("Lost", lost);
-                host.engine.settings.showsSettings.Add(new FavdShowSettings("Lost", link));
+                host.engine.settings.showsSettings.Add(new FavdShowSettings("Lost", link) { monitored = false });
                 FavoriteshowsPage page = new FavoriteshowsPage();
                 form.Controls.Add(page);
                 form.Show();
@@ -43,6 +43,14 @@ namespace TVTrigger.Tests
                 Assert.Equal("Lost", item.TitleLabel.Text);
                 Assert.Contains("Network: ABC", ((Label)item.GetFieldValue("infoLabel")).Text);
                 Assert.Single(((Control)item.GetFieldValue("seasonsPanel")).Controls);
+
+                // Set on the settings page after the list was built, monitoring is what Monitor
+                // turns off, and the item's icon follows.
+                host.engine.settings.GetShowSettingsByName("Lost").monitored = true;
+                Ui.Click(item.TitleLabel);
+                Ui.Click((Control)page.GetFieldValue("triggerLabel1"));
+                Assert.False(host.engine.settings.GetShowSettingsByName("Lost").monitored);
+                Assert.False(item.monitorPictureBox.Visible);
             }
         }
     }

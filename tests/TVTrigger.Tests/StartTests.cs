@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -10,8 +11,9 @@ using Xunit;
 namespace TVTrigger.Tests
 {
     /// <summary>
-    /// The program's own start: MainForm builds the engine behind the splash on the Data folder
-    /// beside the program, here the test assembly's folder.
+    /// The program's own start, and the jobs that run through the main form: MainForm builds the
+    /// engine behind the splash on the Data folder beside the program, here the test assembly's
+    /// folder.
     /// </summary>
     public class StartTests : IDisposable
     {
@@ -28,6 +30,13 @@ namespace TVTrigger.Tests
         {
             WebRequest.DefaultWebProxy = null;
             Directory.Delete(dataPath, true);
+        }
+
+        static void UseWebStandIn()
+        {
+            WebStandIn.Server server = new WebStandIn.Server(0);
+            server.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
         }
 
         [Fact]
@@ -51,9 +60,7 @@ namespace TVTrigger.Tests
         [Fact]
         public void TheDataUpdaterAddsTheNewShowsOfTheFullList()
         {
-            WebStandIn.Server server = new WebStandIn.Server(0);
-            server.Start();
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
+            UseWebStandIn();
 
             using (MainForm form = new MainForm())
             {
@@ -67,6 +74,119 @@ namespace TVTrigger.Tests
                 Assert.Equal(new[] { "Cops and Coders", "Harbor Lights", "Late Talk Tonight", "The Quiet Office" }, form.engine.GetShowsNamesList());
                 Assert.NotEqual("-", form.engine.GetShowByName("Harbor Lights").TVRageURL);
                 Assert.Equal(4, new Engine().Shows.Count);
+            }
+        }
+
+        [Fact]
+        public void AShowAddedThroughTheWizardIsKeptMonitoredAndItsNewEpisodeOfferedAndDownloaded()
+        {
+            UseWebStandIn();
+            SortedDictionary<string, Show> shows = new SortedDictionary<string, Show>();
+            Show known = new Show(null, "Cops and Coders", "http://sharetv.org/shows/cops_and_coders");
+            known.TVRageURL = "http://www.tvrage.com/shows/id-24103";
+            known.IMDBURL = "http://www.imdb.com/title/tt9024103/";
+            shows.Add(known.Name, known);
+            SaveLoad.SaveShowsShareTVInfo(shows, dataPath);
+            string question = "Would you like to download episode 2x3 of \"Cops and Coders\"?";
+            List<string> asked = new List<string>();
+
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ((Timer)form.GetFieldValue("NewUpdatesTimer")).Stop();
+                form.FavoriteshowsPage1.AddToFavorites(form.engine.GetShowByName("Cops and Coders"));
+
+                Assert.True(Ui.Until(() => File.Exists(Path.Combine(dataPath, "General", "DownloadedEps.tvt")), dialog =>
+                {
+                    if (dialog is IXVIVAN.FavoriteSettingsWizardForm)
+                        Ui.Click(Ui.Find(dialog, "Save"));
+                    else
+                    {
+                        asked.Add(Ui.Find(dialog, question) != null ? question : dialog.Text);
+                        Ui.Click(Ui.Find(dialog, "Yes"));
+                    }
+                }));
+                FavdShowSettings saved = new Settings(form.engine).GetShowSettingsByName("Cops and Coders");
+                Assert.True(saved.monitored);
+                Assert.Equal(Notification.Ask, saved.torrentFound);
+                Assert.True(File.Exists(Path.Combine(dataPath, "Shows", "Cops and Coders", "EpisodeList.tvt")));
+                Assert.Equal(new[] { question }, asked);
+                Assert.True(File.Exists(Path.Combine(form.engine.settings.torrentDirectory, "Cops and Coders 2x3.torrent")));
+                Assert.Single((System.Collections.IList)form.torrentDownloaderPageControl1.GetFieldValue("torrents"));
+                Assert.Equal(3, Assert.Single(SaveLoad.LoadDownloadedEpisodes(form.engine)).EpisodeNum);
+            }
+        }
+
+        [Fact]
+        public void AFavouriteAiringLaterTodayIsAnnouncedOnceByAPopup()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.FavoriteshowsPage1.FavedShows.Add(new Show(form.engine, "Harbor Lights", "http://sharetv.org/shows/harbor_lights"));
+                ListingsDay today = new ListingsDay();
+                today.SetDate(DateTime.Today);
+                ListingsEpisode episode = new ListingsEpisode("Harbor Lights");
+                episode.Episode = "2x3";
+                episode.Airs = DateTime.UtcNow.AddMinutes(1);
+                today.listingEpisodes.Add(episode);
+                form.homeControl1.listingsControl1.listingsDays.Add(today);
+
+                form.NotifyForNewEpisodes();
+                form.NotifyForNewEpisodes();
+
+                CALMENO.TaskbarNotifier popup = Assert.Single((List<CALMENO.TaskbarNotifier>)form.GetFieldValue("notifiers"));
+                Assert.Equal("Harbor Lights", popup.TitleText);
+                Assert.True(episode.Notified);
+                Assert.True(File.Exists(Path.Combine(dataPath, "HomePage", "Listings.tvt")));
+            }
+        }
+
+        [Fact]
+        public void TheUpdateCheckAsksOnlyWhenTheServerOffersANewerVersion()
+        {
+            UseWebStandIn();
+            List<string> asked = new List<string>();
+
+            using (MainForm form = new MainForm())
+            {
+                BackgroundWorker check = (BackgroundWorker)form.GetFieldValue("softwareUpdateBackgroundWorker");
+                check.RunWorkerAsync();
+                Assert.True(Ui.Until(() => !check.IsBusy, dialog => asked.Add(dialog.Text)));
+                Assert.Empty(asked);
+
+                // The stand-in offers version 0 only.
+                form.engine.settings.currVersion = "-1";
+                check.RunWorkerAsync();
+                Assert.True(Ui.Until(() => asked.Count == 1 && !check.IsBusy, dialog =>
+                {
+                    asked.Add(dialog.Text);
+                    Ui.Click(Ui.Find(dialog, "Cancel"));
+                }));
+            }
+        }
+
+        [Fact]
+        public void TheTrayMenuBringsTheWindowBackAndExitSavesTheSettingsAndTheDownloads()
+        {
+            UseWebStandIn();
+
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ((Timer)form.GetFieldValue("NewUpdatesTimer")).Stop();
+                string torrent = Path.Combine(form.engine.settings.torrentDirectory, "Harbor Lights 2x1.torrent");
+                new WebClient().DownloadFile("http://rss.bt-chat.com/download/12012/Harbor.Lights.S02E01.HDTV.XviD-SIN.torrent", torrent);
+                form.torrentDownloaderPageControl1.AddFavoritesTorrent(torrent, new FavdShowSettings("Harbor Lights", "http://sharetv.org/shows/harbor_lights"));
+                form.WindowState = FormWindowState.Minimized;
+
+                ((ToolStripMenuItem)form.GetFieldValue("openTVTriggerToolStripMenuItem")).PerformClick();
+                Assert.True(Ui.Until(() => form.WindowState == FormWindowState.Normal && form.Opacity == 1));
+                Ui.WhileModal(() => { ((ToolStripMenuItem)form.GetFieldValue("exitToolStripMenuItem")).PerformClick(); return 0; },
+                    box => Ui.Click(Ui.Find(box, "Yes")));
+
+                Assert.True(Ui.Until(() => File.Exists(Path.Combine(form.engine.settings.torrentDirectory, "fastresume.data"))));
+                Assert.False(form.Visible);
+                Assert.True(new Settings(form.engine).cleanClose);
             }
         }
     }

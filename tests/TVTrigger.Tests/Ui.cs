@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -70,6 +71,40 @@ namespace TVTrigger.Tests
             while (!condition() && DateTime.Now < deadline)
                 Application.DoEvents();
             return condition();
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds or thirty seconds pass, answering each
+        /// modal dialog that opens meanwhile; one still open then is closed.
+        /// </summary>
+        public static bool Until(Func<bool> condition, Action<Form> answer)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(30);
+            List<Form> answered = new List<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.Opacity > 0);
+                if (form != null && !answered.Contains(form))
+                {
+                    answered.Add(form);
+                    answer(form);
+                }
+                else if (form != null && DateTime.Now > deadline)
+                    form.Close();
+            };
+            timer.Start();
+            try
+            {
+                while (!condition() && DateTime.Now < deadline)
+                    Application.DoEvents();
+                return condition();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
         }
     }
 }
