@@ -1084,10 +1084,10 @@ namespace PelbeRix
                     if (emptyGenre)
                         SaveLoad.SaveShowsShareTVInfo(engine.Shows, engine.dataPath);
                 }
-                // The event fires before GeneralInfoLoaded is set. A handler that checks the flag
-                // will still see false.
-                if (GeneralInfo_DoneLoading != null) { GeneralInfo_DoneLoading(this, new EventArgs()); }
+                // The flag is set before the event, so a rating handler running at the same time
+                // sees the general info loaded.
                 GeneralInfoLoaded = true;
+                if (GeneralInfo_DoneLoading != null) { GeneralInfo_DoneLoading(this, new EventArgs()); }
             }
             catch (ThreadInterruptedException) { }
             catch (ThreadAbortException) { }
@@ -1810,9 +1810,9 @@ namespace PelbeRix
                     IMDBShowRatingParser Parser = new IMDBShowRatingParser();
                     Rating = Parser.Parse(IMDBURL);
                 }
-                // The event fires before ShowRatingLoaded is set.
-                if (Rating_DoneLoading != null) { Rating_DoneLoading(this, new EventArgs()); }
+                // The flag is set before the event, as for the general info.
                 ShowRatingLoaded = true;
+                if (Rating_DoneLoading != null) { Rating_DoneLoading(this, new EventArgs()); }
             }
             catch (ThreadInterruptedException) { }
             catch (ThreadAbortException) { }
