@@ -1173,7 +1173,6 @@ namespace CALMENO
                             // 4 is SW_SHOWNOACTIVATE, so the popup shows without taking focus from
                             // the window in use.
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
-                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1245,7 +1244,6 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
-                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1314,7 +1312,6 @@ namespace CALMENO
 
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
-                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1378,7 +1375,6 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
-                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1444,7 +1440,6 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
-                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1510,7 +1505,6 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
-                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1578,7 +1572,6 @@ namespace CALMENO
 							timer.Interval = nShowEvents;
 							PelbeRix.InvokeResources.StartTimer(this, timer);
                             ShowWindow(PelbeRix.InvokeResources.GetControlHandle(this), 4); /// Animation
-                            PelbeRix.InvokeResources.ShowControl(this);
 							break;
 						case TaskbarStates.appearing:
 							this.Refresh();
@@ -1603,10 +1596,16 @@ namespace CALMENO
 		}
 		
         // ShowWindow SW_SHOWNOACTIVATE causes the window to be displayed in its current state, but the currently active window remains active.
-        // Each call is followed by ShowControl, which shows the popup where ShowWindow has no window
-        // to show (under Mono); where ShowWindow showed it, the form is already visible.
-		[DllImport("user32.dll")]
-		static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+		[DllImport("user32.dll", EntryPoint = "ShowWindow")]
+		static extern bool ShowWindowNative(IntPtr hWnd, int nCmdShow);
+		// ShowControl then shows the popup where ShowWindow has no window to show (under Mono); where
+		// ShowWindow showed it, the form is already visible.
+		bool ShowWindow(IntPtr hWnd, int nCmdShow)
+		{
+			bool shown = ShowWindowNative(hWnd, nCmdShow);
+			PelbeRix.InvokeResources.ShowControl(this);
+			return shown;
+		}
 		/// <summary>
 		/// The object passed here receives the RemoveNotifier call when the popup finishes sliding
 		/// away. Until this is called, mainForm is null.
