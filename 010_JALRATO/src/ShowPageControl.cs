@@ -68,7 +68,7 @@ namespace JALRATO
         }
 
         /// <summary>
-        /// May run on a show loader's thread, so the labels change through InvokeResources.
+        /// Runs on the UI thread, as the page's windows must be made there.
         /// </summary>
         public void UpdateShowInfo()
         {
@@ -177,7 +177,7 @@ namespace JALRATO
 
                 try { if (web && ShowClass.OfficialURL == "-") ShowClass.LoadOfficialLink(); }
                 catch (SystemException) { }
-                SetOfficialLink();
+                InvokeOnForm(new MethodInvoker(SetOfficialLink));
             }
             catch (ThreadInterruptedException) { }
             catch (ThreadAbortException) { }

@@ -1442,7 +1442,9 @@ namespace TVTrigger
             {
                 loadingShowInfo = false;
 
-                showPageControl1.UpdateShowInfo();
+                // The page is filled on the UI thread: under Mono a control's window belongs to
+                // the thread that first needs it, and this loader thread ends.
+                Invoke(new MethodInvoker(showPageControl1.UpdateShowInfo));
 
                 // Closed through Invoke, because this runs on a loader thread and the form belongs
                 // to the UI thread.
@@ -1476,14 +1478,18 @@ namespace TVTrigger
             {
                 PersonClass.LoadInfoWeb();
 
-                if (this.PagesStack.Peek() != "Profile")
+                // On the UI thread, as LoadShowGeneralInfo2 fills the show page.
+                Invoke(new MethodInvoker(delegate
                 {
-                    profilePageControl1.UpdatePersonInfo(PersonClass, ShowClass.Name, PagesStack.Peek());
-                }
-                else
-                {
-                    profilePageControl1.UpdatePersonInfo(PersonClass, ShowClass.Name, profilePageControl1.sourcePage);
-                }
+                    if (this.PagesStack.Peek() != "Profile")
+                    {
+                        profilePageControl1.UpdatePersonInfo(PersonClass, ShowClass.Name, PagesStack.Peek());
+                    }
+                    else
+                    {
+                        profilePageControl1.UpdatePersonInfo(PersonClass, ShowClass.Name, profilePageControl1.sourcePage);
+                    }
+                }));
 
                 loadingForm.Invoke(new CloseLoadingForm(CloseLoadingForm));
             }

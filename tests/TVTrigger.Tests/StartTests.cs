@@ -39,6 +39,29 @@ namespace TVTrigger.Tests
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
         }
 
+        /// <summary>The stand-in's shows, saved as the data updater finds them.</summary>
+        void SaveStandInShows(params string[] names)
+        {
+            SortedDictionary<string, Show> shows = new SortedDictionary<string, Show>();
+            foreach (string name in names)
+            {
+                int sid = 24101 + Array.IndexOf(new[] { "Harbor Lights", "The Quiet Office", "Cops and Coders" }, name);
+                Show show = new Show(null, name, "http://sharetv.org/shows/" + name.ToLower().Replace(' ', '_'));
+                show.TVRageURL = "http://www.tvrage.com/shows/id-" + sid;
+                show.IMDBURL = "http://www.imdb.com/title/tt90" + sid + "/";
+                shows.Add(name, show);
+            }
+            SaveLoad.SaveShowsShareTVInfo(shows, dataPath);
+        }
+
+        static MainForm ShownMainForm()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            ((Timer)form.GetFieldValue("NewUpdatesTimer")).Stop();
+            return form;
+        }
+
         [Fact]
         public void StartsOnTheHomePageWithTheEngineLoaded()
         {
@@ -81,19 +104,12 @@ namespace TVTrigger.Tests
         public void AShowAddedThroughTheWizardIsKeptMonitoredAndItsNewEpisodeOfferedAndDownloaded()
         {
             UseWebStandIn();
-            SortedDictionary<string, Show> shows = new SortedDictionary<string, Show>();
-            Show known = new Show(null, "Cops and Coders", "http://sharetv.org/shows/cops_and_coders");
-            known.TVRageURL = "http://www.tvrage.com/shows/id-24103";
-            known.IMDBURL = "http://www.imdb.com/title/tt9024103/";
-            shows.Add(known.Name, known);
-            SaveLoad.SaveShowsShareTVInfo(shows, dataPath);
+            SaveStandInShows("Cops and Coders");
             string question = "Would you like to download episode 2x3 of \"Cops and Coders\"?";
             List<string> asked = new List<string>();
 
-            using (MainForm form = new MainForm())
+            using (MainForm form = ShownMainForm())
             {
-                form.Show();
-                ((Timer)form.GetFieldValue("NewUpdatesTimer")).Stop();
                 form.FavoriteshowsPage1.AddToFavorites(form.engine.GetShowByName("Cops and Coders"));
 
                 Assert.True(Ui.Until(() => File.Exists(Path.Combine(dataPath, "General", "DownloadedEps.tvt")), dialog =>
@@ -114,6 +130,78 @@ namespace TVTrigger.Tests
                 Assert.True(File.Exists(Path.Combine(form.engine.settings.torrentDirectory, "Cops and Coders 2x3.torrent")));
                 Assert.Single((System.Collections.IList)form.torrentDownloaderPageControl1.GetFieldValue("torrents"));
                 Assert.Equal(3, Assert.Single(SaveLoad.LoadDownloadedEpisodes(form.engine)).EpisodeNum);
+            }
+        }
+
+        /// <summary>
+        /// The first show is loaded behind the loading form, the second was loaded by Browse's
+        /// selection before its Info: each fills the page from the UI thread, or its windows stop
+        /// answering.
+        /// </summary>
+        [Fact]
+        public void TwoShowsInTurnFillTheShowPageWithTheirOfficialLinkAndSeasonsThatOpen()
+        {
+            UseWebStandIn();
+            SaveStandInShows("Harbor Lights", "The Quiet Office");
+
+            using (MainForm form = ShownMainForm())
+            {
+                JALRATO.ShowPageControl page = form.showPageControl1;
+                Show second = form.engine.GetShowByName("The Quiet Office");
+                second.LoadGeneralInfoWeb();
+                second.LoadShowRating();
+
+                foreach (Show show in new[] { form.engine.GetShowByName("Harbor Lights"), second })
+                {
+                    form.ShowClass = show;
+                    form.GoToPage("TV Show Info");
+                    Assert.True(Ui.Until(() => !page.RestOfInfoThread.IsAlive && !page.OSTThread.IsAlive));
+                    Assert.Equal(show.Name, page.TitleLabel.Text);
+                    Assert.True(((Label)page.GetFieldValue("OfficialLabel")).Visible);
+
+                    page.multiPaneControl.SelectedPage = page.EpisodeListPage;
+                    Control seasons = (Control)page.GetFieldValue("EpisodesPanel");
+                    int closed = page.multiPaneControl.Height;
+                    Ui.Click(((JALRATO.ShowPageEpisodeListControl)seasons.Controls[1]).label1);
+                    Assert.True(Ui.Until(() => page.multiPaneControl.Height > closed));
+                    form.GoToPage("Browse");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each click loads the person, or shows the one loaded before; its picture is waited for,
+        /// as a user would. A click that waits on a window of an ended loader keeps the loading
+        /// form open until Ui closes it.
+        /// </summary>
+        [Fact]
+        public void NextAndPrevStepThroughTheCastOnTheProfilePage()
+        {
+            UseWebStandIn();
+            SaveStandInShows("Harbor Lights");
+
+            using (MainForm form = ShownMainForm())
+            {
+                form.ShowClass = form.engine.GetShowByName("Harbor Lights");
+                form.GoToPage("TV Show Info");
+                Assert.True(Ui.Until(() => !form.showPageControl1.RestOfInfoThread.IsAlive));
+                PrPC.ProfilePageControl page = form.profilePageControl1;
+                int pictures = 0;
+                page.ProfilePictureBox.LoadCompleted += delegate { pictures++; };
+                Label next = (Label)page.GetFieldValue("nextLabel"), prev = (Label)page.GetFieldValue("prevLabel");
+                form.PersonClass = form.ShowClass.GetPersonByNameAndRole(form.ShowClass.CastNames[0], form.ShowClass.CastRoles[0]);
+                form.GoToPage("Profile");
+
+                int[] steps = { 0, 1, 2, 1, 0, 1 };
+                for (int i = 0; i < steps.Length; i++)
+                {
+                    if (i > 0)
+                        form.BeginInvoke(new MethodInvoker(delegate { Ui.Click(steps[i] > steps[i - 1] ? next : prev); }));
+                    string name = form.ShowClass.CastNames[steps[i]];
+                    Assert.True(Ui.Until(() => pictures == i + 1 && page.PersonNameLabel.Text == name + "'s Profile", dialog => { }));
+                    Assert.Equal(steps[i] > 0, prev.Visible);
+                    Assert.Equal(steps[i] < 2, next.Visible);
+                }
             }
         }
 
@@ -170,10 +258,8 @@ namespace TVTrigger.Tests
         {
             UseWebStandIn();
 
-            using (MainForm form = new MainForm())
+            using (MainForm form = ShownMainForm())
             {
-                form.Show();
-                ((Timer)form.GetFieldValue("NewUpdatesTimer")).Stop();
                 string torrent = Path.Combine(form.engine.settings.torrentDirectory, "Harbor Lights 2x1.torrent");
                 new WebClient().DownloadFile("http://rss.bt-chat.com/download/12012/Harbor.Lights.S02E01.HDTV.XviD-SIN.torrent", torrent);
                 form.torrentDownloaderPageControl1.AddFavoritesTorrent(torrent, new FavdShowSettings("Harbor Lights", "http://sharetv.org/shows/harbor_lights"));
