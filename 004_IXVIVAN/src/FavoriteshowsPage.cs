@@ -827,6 +827,9 @@ namespace IXVIVAN
         }
         public void ReSelectedSelected()
         {
+            // Each item's monitor icon follows its show's settings, as the Monitor button makes it.
+            foreach (FavsItemControl item in flowLayoutPanel1.Controls)
+                item.monitorPictureBox.Visible = engine.settings.GetShowSettingsByName(item.TitleLabel.Text).monitored;
             if(selectedIndex != -1)
             {
                 // Clears and reapplies the current selection so the highlight, buttons and LED are

@@ -3424,7 +3424,7 @@ namespace TDPC
         }
 
         /// <summary>
-        /// Pauses every complete torrent, removes its row and deletes its .torrent file.
+        /// Pauses every complete torrent, takes it and its row out and deletes its .torrent file.
         /// </summary>
         public void RemoveCompletedTorrents()
         {
@@ -3443,6 +3443,8 @@ namespace TDPC
                     {
                         filepath = torrents[tIndex].Torrent.TorrentPath;
                         torrents[tIndex].Pause();
+                        // Out of the list, as RemoveTorrent takes one out.
+                        torrents.RemoveAt(tIndex);
 
                         try
                         {

@@ -38,7 +38,10 @@ namespace TVTrigger
             listingsControl1.SetMainForm(mainForm);
             eventsInnerControl1.SetMainForm(mainForm);
 
-            OpenHomeControl(engine.settings.gettingStarted ? HomeControls.GettingStarted : engine.settings.currOpenHomeControl);
+            // Unticked, Getting Started left open gives way to the featured shows.
+            HomeControls open = engine.settings.currOpenHomeControl;
+            OpenHomeControl(engine.settings.gettingStarted ? HomeControls.GettingStarted
+                : open == HomeControls.GettingStarted ? HomeControls.FeaturedShows : open);
         }
 
         /// <summary>

@@ -841,6 +841,8 @@ namespace TVTrigger
             }
             else
             {
+                // Manual, or the form's CenterScreen moves the window after Load.
+                StartPosition = FormStartPosition.Manual;
                 Location = engine.settings.windowLocation;
                 Size = engine.settings.windowSize;
             }

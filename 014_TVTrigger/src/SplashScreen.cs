@@ -16,7 +16,18 @@ namespace TVTrigger
         public void SetText(string text)
         {
             StatusLabel.Text = text;
-            StatusLabel.Refresh();
+            RefreshWithParts(this);
+        }
+
+        /// <summary>
+        /// Mono paints at once only the window that is refreshed, its children from the message
+        /// loop, so the label and each part of the bar are refreshed one by one.
+        /// </summary>
+        static void RefreshWithParts(Control control)
+        {
+            control.Refresh();
+            foreach (Control part in control.Controls)
+                RefreshWithParts(part);
         }
     }
 }

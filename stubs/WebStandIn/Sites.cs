@@ -175,12 +175,13 @@ namespace WebStandIn
             return new Response(Xml, xml.ToString());
         }
 
-        // The schedule from three days back to three days ahead, one header per day.
+        // The schedule of the nine days the listings page walks, from four days back to four days
+        // ahead, one header per day.
         private static Response Listings(Data data)
         {
             List<Episode> episodes = data.Shows.SelectMany(s => s.Episodes).ToList();
             StringBuilder body = new StringBuilder("<h1>TV Listings</h1><table class=\"res\"><tr><td><ul>\n");
-            for (DateTime day = data.Today.AddDays(-3); day <= data.Today.AddDays(3); day = day.AddDays(1))
+            for (DateTime day = data.Today.AddDays(-4); day <= data.Today.AddDays(4); day = day.AddDays(1))
             {
                 body.Append("<li class=\"header\">&not; " + months[day.Month - 1] + " " + day.Day + ", " + day.Year + "</li>\n");
                 foreach (Episode episode in episodes.Where(e => e.AirDate == day).OrderBy(e => e.Show.AirTime))

@@ -177,6 +177,35 @@ namespace TVTrigger.Tests
         }
 
         [Fact]
+        public void ClearCompletedTakesACompleteTorrentOutSoThatItCanBeAddedAgain()
+        {
+            main.engine.settings.ShowTorrentInfoDialog = false;
+            Directory.CreateDirectory(Path.Combine(dir, "Downloads", "Show", "sub"));
+            File.WriteAllText(Path.Combine(dir, "Downloads", "Show", "a.txt"), "hello");
+            File.WriteAllText(Path.Combine(dir, "Downloads", "Show", "sub", "b.txt"), "abc");
+            string copy = Path.Combine(dir, "Copy.torrent");
+            File.Copy(file, copy);
+
+            using (Form form = new Form())
+            {
+                TorrentDownloaderPageControl page = ShowPage(form);
+                page.AddTorrent(file);
+                Assert.True(Torrents(page)[0].Complete);
+
+                Ui.Click((Control)page.GetFieldValue("RemoveCompleted"));
+                Assert.Empty(Torrents(page));
+                Assert.Empty(page.DownloadsList.Items);
+                Assert.False(File.Exists(file));
+
+                page.AddTorrent(copy);
+                Assert.Single(Torrents(page));
+                Assert.Equal("Show", page.DownloadsList.Items[0].Text);
+                Assert.Equal(2, main.notifiers.Count);
+                page.shutdown();
+            }
+        }
+
+        [Fact]
         public void ACancelledDialogDeletesTheTorrentAndASecondAddIsRefused()
         {
             using (Form form = new Form())

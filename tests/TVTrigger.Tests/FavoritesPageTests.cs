@@ -51,6 +51,11 @@ namespace TVTrigger.Tests
                 Ui.Click((Control)page.GetFieldValue("triggerLabel1"));
                 Assert.False(host.engine.settings.GetShowSettingsByName("Lost").monitored);
                 Assert.False(item.monitorPictureBox.Visible);
+
+                // Turned on again and saved on the settings page, which then calls this.
+                host.engine.settings.GetShowSettingsByName("Lost").monitored = true;
+                page.ReSelectedSelected();
+                Assert.True(item.monitorPictureBox.Visible);
             }
         }
     }

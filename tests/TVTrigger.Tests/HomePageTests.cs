@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using HFSPC;
 using MIBETRA;
@@ -11,6 +12,16 @@ namespace TVTrigger.Tests
 {
     public class HomePageTests
     {
+        static HomeControl ShowHome(PageHost host, Form form)
+        {
+            HomeControl home = new HomeControl();
+            host.homeControl1 = home;
+            form.Controls.Add(home);
+            form.Show();
+            home.SetMainForm(host);
+            return home;
+        }
+
         [Fact]
         public void TheHomePageSwitchesToListingsAndBackAndKeepsTheOpenOne()
         {
@@ -19,11 +30,7 @@ namespace TVTrigger.Tests
             {
                 host.engine.settings.gettingStarted = false;
                 host.engine.settings.currOpenHomeControl = HomeControls.Events;
-                HomeControl home = new HomeControl();
-                host.homeControl1 = home;
-                form.Controls.Add(home);
-                form.Show();
-                home.SetMainForm(host);
+                HomeControl home = ShowHome(host, form);
                 Assert.True(home.eventsInnerControl1.Visible);
 
                 Ui.Click(Ui.Find(home, "Listings"));
@@ -39,6 +46,70 @@ namespace TVTrigger.Tests
         }
 
         [Fact]
+        public void GettingStartedOpensAtStartOnlyWhileItsBoxIsTicked()
+        {
+            foreach (bool ticked in new[] { false, true })
+            {
+                using (PageHost host = new PageHost())
+                using (Form form = new Form())
+                {
+                    host.engine.settings.gettingStarted = ticked;
+                    host.engine.settings.currOpenHomeControl = HomeControls.GettingStarted;
+
+                    HomeControl home = ShowHome(host, form);
+
+                    Assert.Equal(ticked ? HomeControls.GettingStarted : HomeControls.FeaturedShows, host.engine.settings.currOpenHomeControl);
+                    Assert.Equal(!ticked, home.featuredShowsControl1.Visible);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The listings page of the site holds the nine days Next and Prev walk, today in the
+        /// middle.
+        /// </summary>
+        [Fact]
+        public void NextAndPrevWalkTheNineDaysOfTheListings()
+        {
+            StartTests.UseWebStandIn();
+
+            try
+            {
+                using (PageHost host = new PageHost())
+                using (Form form = new Form())
+                {
+                    host.engine.settings.enableAnimation = false;
+                    ListingsControl listings = new ListingsControl();
+                    form.Controls.Add(listings);
+                    form.Show();
+                    listings.SetMainForm(host);
+                    listings.SetListings(DateTime.Today);
+
+                    Assert.Equal(9, listings.listingsDays.Count);
+                    Assert.Equal(4, Walk(listings, (Label)listings.GetFieldValue("NextButt")));
+                    Assert.Equal(8, Walk(listings, (Label)listings.GetFieldValue("PrevButt")));
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = null;
+            }
+        }
+
+        /// <summary>The clicks on the button until it hides, each slide waited for.</summary>
+        static int Walk(ListingsControl listings, Label button)
+        {
+            int clicks = 0;
+            while (button.Visible && clicks < 9)
+            {
+                Ui.Click(button);
+                clicks++;
+                Assert.True(Ui.Until(() => !((Control)listings.GetFieldValue("otherControl")).Visible));
+            }
+            return clicks;
+        }
+
+        [Fact]
         public void TheEventsListTheNewSeriesAndTheFavouritesAiringTonight()
         {
             using (PageHost host = new PageHost())
@@ -47,11 +118,7 @@ namespace TVTrigger.Tests
                 Directory.CreateDirectory(Path.Combine(host.engine.dataPath, "HomePage"));
                 SaveLoad.SaveNewShowsNames(new List<NewShow> { new NewShow("Cops and Coders", DateTime.Today) }, host.engine.dataPath);
                 host.engine.settings.showsSettings.Add(new FavdShowSettings("Lost", "http://sharetv.org/shows/lost"));
-                HomeControl home = new HomeControl();
-                host.homeControl1 = home;
-                form.Controls.Add(home);
-                form.Show();
-                home.SetMainForm(host);
+                HomeControl home = ShowHome(host, form);
                 ListingsDay today = new ListingsDay();
                 today.SetDate(DateTime.Today);
                 foreach (string name in new[] { "Lost", "House" })

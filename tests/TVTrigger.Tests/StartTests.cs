@@ -32,7 +32,7 @@ namespace TVTrigger.Tests
             Directory.Delete(dataPath, true);
         }
 
-        static void UseWebStandIn()
+        internal static void UseWebStandIn()
         {
             WebStandIn.Server server = new WebStandIn.Server(0);
             server.Start();
@@ -267,6 +267,7 @@ namespace TVTrigger.Tests
 
                 ((ToolStripMenuItem)form.GetFieldValue("openTVTriggerToolStripMenuItem")).PerformClick();
                 Assert.True(Ui.Until(() => form.WindowState == FormWindowState.Normal && form.Opacity == 1));
+                form.Bounds = new System.Drawing.Rectangle(120, 40, 900, 650);
                 Ui.WhileModal(() => { ((ToolStripMenuItem)form.GetFieldValue("exitToolStripMenuItem")).PerformClick(); return 0; },
                     box => Ui.Click(Ui.Find(box, "Yes")));
 
@@ -274,6 +275,9 @@ namespace TVTrigger.Tests
                 Assert.False(form.Visible);
                 Assert.True(new Settings(form.engine).cleanClose);
             }
+
+            using (MainForm form = ShownMainForm())
+                Assert.True(Ui.Until(() => form.Bounds == new System.Drawing.Rectangle(120, 40, 900, 650)));
         }
     }
 }
