@@ -97,6 +97,17 @@ namespace TVTrigger.Tests
                 Assert.Equal(new[] { "Cops and Coders", "Harbor Lights", "Late Talk Tonight", "The Quiet Office" }, form.engine.GetShowsNamesList());
                 Assert.NotEqual("-", form.engine.GetShowByName("Harbor Lights").TVRageURL);
                 Assert.Equal(4, new Engine().Shows.Count);
+
+                // Its dialog, on the main form's worker, counts the shows it was told of; it is
+                // closed here, so that no later test meets it.
+                BackgroundWorker dialogWorker = (BackgroundWorker)form.GetFieldValue("DUpdateFormBW");
+                Assert.True(Ui.Until(() =>
+                {
+                    Form dialog = (Form)form.GetFieldValue("dataUpdaterForm");
+                    if (dialog != null && dialog.Visible)
+                        dialog.BeginInvoke(new MethodInvoker(dialog.Close));
+                    return !dialogWorker.IsBusy;
+                }));
             }
         }
 
@@ -155,7 +166,7 @@ namespace TVTrigger.Tests
                 {
                     form.ShowClass = show;
                     form.GoToPage("TV Show Info");
-                    Assert.True(Ui.Until(() => !page.RestOfInfoThread.IsAlive && !page.OSTThread.IsAlive));
+                    Assert.True(Ui.Until(() => !page.RestOfInfoThread.IsAlive && !page.OSTThread.IsAlive, dialog => { }));
                     Assert.Equal(show.Name, page.TitleLabel.Text);
                     Assert.True(((Label)page.GetFieldValue("OfficialLabel")).Visible);
 
@@ -184,7 +195,7 @@ namespace TVTrigger.Tests
             {
                 form.ShowClass = form.engine.GetShowByName("Harbor Lights");
                 form.GoToPage("TV Show Info");
-                Assert.True(Ui.Until(() => !form.showPageControl1.RestOfInfoThread.IsAlive));
+                Assert.True(Ui.Until(() => !form.showPageControl1.RestOfInfoThread.IsAlive, dialog => { }));
                 PrPC.ProfilePageControl page = form.profilePageControl1;
                 int pictures = 0;
                 page.ProfilePictureBox.LoadCompleted += delegate { pictures++; };
