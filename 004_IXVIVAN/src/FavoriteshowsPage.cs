@@ -833,7 +833,7 @@ namespace IXVIVAN
             if(selectedIndex != -1)
             {
                 // Clears and reapplies the current selection so the highlight, buttons and LED are
-                // recomputed from current settings. Nothing happens when nothing is selected.
+                // recomputed from current settings. Skipped when nothing is selected.
                 int tmpSelectedIndex = selectedIndex;
                 flowLayoutPanel1_Click(new object(), new EventArgs());
                 selectedIndex = tmpSelectedIndex;
