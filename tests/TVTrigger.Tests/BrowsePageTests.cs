@@ -37,11 +37,11 @@ namespace TVTrigger.Tests
                     Assert.NotEqual(IntPtr.Zero, page.ResultsPanel.Handle);
 
                     Ui.Click((Control)page.GetFieldValue("alphabetPanel1").GetFieldValue("LLabel"));
-                    Assert.True(Ui.Until(() => Names(page).SequenceEqual(new[] { "Leverage", "Lost", "The Lying Game" }) && Idle(form)));
+                    Assert.True(Ui.Until(() => Names(page).SequenceEqual(new[] { "Leverage", "Lost", "The Lying Game" }) && Idle(form), dialog => { }));
 
                     ((TextBox)page.GetFieldValue("SearchTextBox")).Text = "hou";
                     Ui.Click((Control)page.GetFieldValue("SearchLabel"));
-                    Assert.True(Ui.Until(() => Names(page).SequenceEqual(new[] { "House" }) && Idle(form)));
+                    Assert.True(Ui.Until(() => Names(page).SequenceEqual(new[] { "House" }) && Idle(form), dialog => { }));
                 }
             }
             finally
