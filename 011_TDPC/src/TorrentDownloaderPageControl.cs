@@ -2947,7 +2947,8 @@ namespace TDPC
         private void RemoveCompleted_Click(object sender, EventArgs e)
         {
             RemoveCompletedTorrents();
-            UpdateButtons();
+            // The rows left move up, so index follows the selection as a click sets it.
+            DownloadsList_SelectedIndexChanged(DownloadsList, e);
         }
 
         private void RemoveCompleted_MouseEnter(object sender, EventArgs e)

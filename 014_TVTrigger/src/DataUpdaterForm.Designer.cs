@@ -15,10 +15,12 @@ namespace TVTrigger
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.TitleLabel = new System.Windows.Forms.Label();
             this.ShowsListBox = new System.Windows.Forms.ListBox();
             this.tvTriggerProgressBar1 = new CALMENO.TVTriggerProgressBar();
             this.CancelLabel = new System.Windows.Forms.Label();
+            this.ProgressTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // TitleLabel
@@ -61,6 +63,12 @@ namespace TVTrigger
             this.CancelLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.CancelLabel.Click += new System.EventHandler(this.CancelLabel_Click);
             // 
+            // ProgressTimer
+            // 
+            this.ProgressTimer.Enabled = true;
+            this.ProgressTimer.Interval = 250;
+            this.ProgressTimer.Tick += new System.EventHandler(this.ProgressTimer_Tick);
+            // 
             // DataUpdaterForm
             // 
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(27)))), ((int)(((byte)(27)))));
@@ -81,5 +89,6 @@ namespace TVTrigger
         private System.Windows.Forms.ListBox ShowsListBox;
         private CALMENO.TVTriggerProgressBar tvTriggerProgressBar1;
         private System.Windows.Forms.Label CancelLabel;
+        private System.Windows.Forms.Timer ProgressTimer;
     }
 }

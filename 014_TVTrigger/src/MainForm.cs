@@ -477,16 +477,20 @@ namespace TVTrigger
         }
 
         /// <summary>
-        /// Runs on the show's loader thread. An empty description is shown as "-".
+        /// Runs on the show's loader thread. Browse's panel is filled only for the show it shows.
+        /// An empty description is shown as "-".
         /// </summary>
         void MainForm_GeneralInfo_DoneLoading(object sender, EventArgs e)
         {
-            InvokeResources.ChangeControlText(browsingPage1.GenreLabel2, ((PelbeRix.Show)sender).GenresString);
-            InvokeResources.ChangeControlText(browsingPage1.DesLabel, ((PelbeRix.Show)sender).Description);
-
-            if (browsingPage1.DesLabel.Text == "")
+            if (((PelbeRix.Show)sender).Name == browsingPage1.SelectedShow)
             {
-                InvokeResources.ChangeControlText(browsingPage1.DesLabel, "-");
+                InvokeResources.ChangeControlText(browsingPage1.GenreLabel2, ((PelbeRix.Show)sender).GenresString);
+                InvokeResources.ChangeControlText(browsingPage1.DesLabel, ((PelbeRix.Show)sender).Description);
+
+                if (browsingPage1.DesLabel.Text == "")
+                {
+                    InvokeResources.ChangeControlText(browsingPage1.DesLabel, "-");
+                }
             }
 
             if (loadingShowInfo && ShowClass.ShowRatingLoaded)
@@ -497,7 +501,8 @@ namespace TVTrigger
 
         void MainForm_Rating_DoneLoading(object sender, EventArgs e)
         {
-            InvokeResources.ChangeControlText(browsingPage1.RatingLabel2, ((PelbeRix.Show)sender).Rating);
+            if (((PelbeRix.Show)sender).Name == browsingPage1.SelectedShow)
+                InvokeResources.ChangeControlText(browsingPage1.RatingLabel2, ((PelbeRix.Show)sender).Rating);
 
             if(loadingShowInfo && ShowClass.GeneralInfoLoaded)
             {
@@ -2997,10 +3002,12 @@ namespace TVTrigger
 
         /// <summary>
         /// Kills only the first process found with that name and returns whether one was found.
+        /// The list is asked by name, as another process that ends while the list is read has no
+        /// name to give.
         /// </summary>
         public static bool FindAndKillProcess(string name)
         {
-            foreach (Process clsProcess in Process.GetProcesses())
+            foreach (Process clsProcess in Process.GetProcessesByName(name))
             {
                 if (clsProcess.ProcessName == name)
                 {

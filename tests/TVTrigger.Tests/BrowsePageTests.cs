@@ -72,9 +72,13 @@ namespace TVTrigger.Tests
             }
         }
 
+        /// <summary>
+        /// The image workers are started on the list's worker, so each completes on a pool thread;
+        /// the last one clears their list once it is no longer busy.
+        /// </summary>
         static bool Idle(MainForm form)
         {
-            return !form.backgroundWorker1.IsBusy && !form.MiniImagesThreads.Exists(worker => worker.IsBusy);
+            return !form.backgroundWorker1.IsBusy && form.MiniImagesThreads.Count == 0;
         }
 
         static IEnumerable<string> Names(BrowsingPageControl page)

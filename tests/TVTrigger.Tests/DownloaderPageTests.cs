@@ -47,12 +47,17 @@ namespace TVTrigger.Tests
             main.engine.settings.ShowTorrentInfoDialog = true;
 
             file = Path.Combine(dir, "Torrents", "Show.torrent");
+            WriteTorrent(file, "Show");
+        }
+
+        static void WriteTorrent(string path, string name)
+        {
             using (MemoryStream s = new MemoryStream())
             {
                 Bencode(s, Dict("announce", "http://tracker.example/announce", "info", Dict(
-                    "name", "Show", "piece length", 16384L, "pieces", SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes("helloabc")),
+                    "name", name, "piece length", 16384L, "pieces", SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes("helloabc")),
                     "files", new object[] { Dict("length", 5L, "path", new object[] { "a.txt" }), Dict("length", 3L, "path", new object[] { "sub", "b.txt" }) })));
-                File.WriteAllBytes(file, s.ToArray());
+                File.WriteAllBytes(path, s.ToArray());
             }
         }
 
@@ -176,8 +181,12 @@ namespace TVTrigger.Tests
             }
         }
 
+        /// <summary>
+        /// The torrent selected below the complete one keeps its place in the page's list, so its
+        /// buttons act on it after the clear.
+        /// </summary>
         [Fact]
-        public void ClearCompletedTakesACompleteTorrentOutSoThatItCanBeAddedAgain()
+        public void ClearCompletedTakesACompleteTorrentOutSoThatItCanBeAddedAgainAndKeepsTheSelectedOne()
         {
             main.engine.settings.ShowTorrentInfoDialog = false;
             Directory.CreateDirectory(Path.Combine(dir, "Downloads", "Show", "sub"));
@@ -185,22 +194,28 @@ namespace TVTrigger.Tests
             File.WriteAllText(Path.Combine(dir, "Downloads", "Show", "sub", "b.txt"), "abc");
             string copy = Path.Combine(dir, "Copy.torrent");
             File.Copy(file, copy);
+            string next = Path.Combine(dir, "Torrents", "Show S02E01.torrent");
+            WriteTorrent(next, "Show S02E01");
 
             using (Form form = new Form())
             {
                 TorrentDownloaderPageControl page = ShowPage(form);
                 page.AddTorrent(file);
+                page.AddTorrent(next);
                 Assert.True(Torrents(page)[0].Complete);
+                page.DownloadsList.Items[1].Selected = true;
 
                 Ui.Click((Control)page.GetFieldValue("RemoveCompleted"));
-                Assert.Empty(Torrents(page));
-                Assert.Empty(page.DownloadsList.Items);
+                TorrentManager left = Assert.Single(Torrents(page));
+                Assert.Equal("Show S02E01", Assert.Single(page.DownloadsList.Items.Cast<ListViewItem>()).Text);
                 Assert.False(File.Exists(file));
+                Assert.Equal(left.SavePath, ((Label)page.GetFieldValue("FolderLabel")).Text);
+                Ui.Click((Control)page.GetFieldValue("Stop"));
+                Assert.Equal(TorrentState.Paused, left.State);
 
                 page.AddTorrent(copy);
-                Assert.Single(Torrents(page));
-                Assert.Equal("Show", page.DownloadsList.Items[0].Text);
-                Assert.Equal(2, main.notifiers.Count);
+                Assert.Equal("Show", Torrents(page)[1].Torrent.Name);
+                Assert.Equal(3, main.notifiers.Count);
                 page.shutdown();
             }
         }

@@ -80,34 +80,39 @@ namespace TVTrigger.Tests
             }
         }
 
+        /// <summary>
+        /// On the main form's worker, as the program runs it; its dialog, on a worker of its own,
+        /// closes by itself once the updater has gone through the list. The dialog's worker builds
+        /// it only after the first show's progress, as a fast updater outruns it.
+        /// </summary>
         [Fact]
-        public void TheDataUpdaterAddsTheNewShowsOfTheFullList()
+        public void TheDataUpdaterAddsTheNewShowsOfTheFullListAndItsDialogClosesByItself()
         {
             UseWebStandIn();
 
-            using (MainForm form = new MainForm())
+            using (MainForm form = ShownMainForm())
             {
                 DataUpdater updater = (DataUpdater)form.GetFieldValue("dataUpdater");
                 List<string> found = null;
                 updater.NewShowsFound += (sender, e) => found = (List<string>)sender;
+                BackgroundWorker dialogWorker = (BackgroundWorker)form.GetFieldValue("DUpdateFormBW");
+                System.Threading.ManualResetEvent progressed = new System.Threading.ManualResetEvent(false);
+                updater.OnProgress += (sender, e) => progressed.Set();
+                DoWorkEventHandler build = (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), form, "DUpdateFormBW_DoWork");
+                dialogWorker.DoWork -= build;
+                dialogWorker.DoWork += (sender, e) => progressed.WaitOne();
+                dialogWorker.DoWork += build;
 
-                updater.NewShowsUpdate();
+                form.dataUpdateBackgroundWorker.RunWorkerAsync();
+                Assert.True(Ui.Until(() => !form.dataUpdateBackgroundWorker.IsBusy, dialog => { }));
 
                 Assert.Equal(4, found.Count);
                 Assert.Equal(new[] { "Cops and Coders", "Harbor Lights", "Late Talk Tonight", "The Quiet Office" }, form.engine.GetShowsNamesList());
                 Assert.NotEqual("-", form.engine.GetShowByName("Harbor Lights").TVRageURL);
                 Assert.Equal(4, new Engine().Shows.Count);
-
-                // Its dialog, on the main form's worker, counts the shows it was told of; it is
-                // closed here, so that no later test meets it.
-                BackgroundWorker dialogWorker = (BackgroundWorker)form.GetFieldValue("DUpdateFormBW");
-                Assert.True(Ui.Until(() =>
-                {
-                    Form dialog = (Form)form.GetFieldValue("dataUpdaterForm");
-                    if (dialog != null && dialog.Visible)
-                        dialog.BeginInvoke(new MethodInvoker(dialog.Close));
-                    return !dialogWorker.IsBusy;
-                }));
+                Assert.True(Ui.Until(() => !dialogWorker.IsBusy));
+                Form updaterDialog = (Form)form.GetFieldValue("dataUpdaterForm");
+                Assert.Equal(100, ((CALMENO.TVTriggerProgressBar)updaterDialog.GetFieldValue("tvTriggerProgressBar1")).Value);
             }
         }
 
@@ -177,6 +182,35 @@ namespace TVTrigger.Tests
                     Assert.True(Ui.Until(() => page.multiPaneControl.Height > closed));
                     form.GoToPage("Browse");
                 }
+            }
+        }
+
+        /// <summary>
+        /// Another show loaded meanwhile, as Similar Shows loads one, leaves Browse's panel to the
+        /// show it shows.
+        /// </summary>
+        [Fact]
+        public void BrowsesPanelKeepsTheDetailsOfItsOwnShowWhileAnotherShowLoads()
+        {
+            UseWebStandIn();
+            SaveStandInShows("The Quiet Office", "Cops and Coders");
+
+            using (MainForm form = ShownMainForm())
+            {
+                BrPC.BrowsingPageControl page = form.browsingPage1;
+                Show shown = form.engine.GetShowByName("The Quiet Office"), other = form.engine.GetShowByName("Cops and Coders");
+                form.GoToPage("Browse");
+                page.ResultsPanel.Items.Add(shown.Name);
+                page.ResultsPanel.Items[0].Selected = true;
+                Assert.True(Ui.Until(() => shown.GeneralInfoLoaded && shown.ShowRatingLoaded && page.GenreLabel2.Text == shown.GenresString && page.RatingLabel2.Text == shown.Rating, dialog => { }));
+
+                other.LoadGeneralInfoWeb();
+                other.LoadShowRating();
+                Assert.NotEqual(shown.GenresString, other.GenresString);
+                Assert.Equal(shown.Name, ((Label)page.GetFieldValue("TitleLabel")).Text);
+                Assert.Equal(shown.GenresString, page.GenreLabel2.Text);
+                Assert.Equal(shown.Rating, page.RatingLabel2.Text);
+                Assert.Equal(shown.Description, page.DesLabel.Text);
             }
         }
 
@@ -262,6 +296,22 @@ namespace TVTrigger.Tests
                     Ui.Click(Ui.Find(dialog, "Cancel"));
                 }));
             }
+        }
+
+        /// <summary>
+        /// The exit's scan of the process list, while other processes on the machine end.
+        /// </summary>
+        [Fact]
+        public void ExitsProcessScanGoesOnWhileOtherProcessesEnd()
+        {
+            System.Threading.Thread others = new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 300; i++)
+                    System.Diagnostics.Process.Start("true").WaitForExit();
+            });
+            others.Start();
+            while (others.IsAlive)
+                Assert.False(MainForm.FindAndKillProcess("no-such-program"));
         }
 
         [Fact]
