@@ -78,7 +78,7 @@ namespace CALMENO
         #region Private Variables
 
         private bool topLeftCurve, topRightCurve, bottomLeftCurve, bottomRightCurve;
-        private Color backColor;
+        private Color backColor = Color.White;
         #endregion
 
         #region Constructor
