@@ -1087,6 +1087,8 @@ namespace CALMENO
 			DrawText(bitmapGraphics);
 
 			grfx.DrawImage(paintBitmap, 0, 0);
+			bitmapGraphics.Dispose();
+			paintBitmap.Dispose();
 		}
 		
 		/// <summary>
