@@ -301,6 +301,9 @@ namespace IXVIVAN
                         }
                     }
 
+                    // Another item may stay selected; its highlight and buttons are cleared as a
+                    // click on the empty panel clears them, before the positions shift.
+                    flowLayoutPanel1_Click(new object(), new EventArgs());
                     for (int i = 0; i < flowLayoutPanel1.Controls.Count; i++)
                     {
                         if (((FavsItemControl)flowLayoutPanel1.Controls[i]).TitleLabel.Text == show.Name)
@@ -343,9 +346,8 @@ namespace IXVIVAN
                 if (FavedShows[i].Name == show.Name)
                 {
                     FavedShows.RemoveAt(i);
-                    // The same position is removed from showsSettings, so FavedShows and
-                    // showsSettings must stay in the same order, one entry per show.
-                    engine.settings.showsSettings.RemoveAt(i);
+                    // The show's own settings entry, found by name, is removed from showsSettings.
+                    engine.settings.showsSettings.Remove(engine.settings.GetShowSettingsByName(show.Name));
                     break;
                 }
         }
@@ -576,7 +578,7 @@ namespace IXVIVAN
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            if (!e.Cancelled && e.Result != null)
             {
                 Show show = (Show)e.Result;
                 if (engine.settings.showFavoritesWizard)
