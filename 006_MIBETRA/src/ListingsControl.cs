@@ -541,10 +541,15 @@ namespace MIBETRA
 
         private void NextButt_Click(object sender, EventArgs e)
         {
+            int count = Math.Min(9, listingsDays.Count);
+            if (count == 0)
+            {
+                return;
+            }
             ToNext = true;
-            // Indexes run 0 to 8 and wrap; Next is hidden at 8 and Prev at 0. Indexes up to 8 are
-            // read from listingsDays without a count check.
-            if (selectedIndex + 1 < 9)
+            // Indexes run 0 to 8, limited by the loaded day count, and wrap; Next is hidden at the
+            // last index and Prev at 0.
+            if (selectedIndex + 1 < count)
             {
                 selectedIndex += 1;
             }
@@ -554,7 +559,7 @@ namespace MIBETRA
             }
 
             #region Hide Nav Buttons
-            if (selectedIndex == 8)
+            if (selectedIndex == count - 1)
             {
                 NextButt.Visible = false;
             }
@@ -581,14 +586,19 @@ namespace MIBETRA
 
         private void PrevButt_Click(object sender, EventArgs e)
         {
+            int count = Math.Min(9, listingsDays.Count);
+            if (count == 0)
+            {
+                return;
+            }
             ToNext = false;
-            if (selectedIndex - 1 >= 0)
+            if (selectedIndex - 1 >= 0 && selectedIndex - 1 < count)
             {
                 selectedIndex -= 1;
             }
             else
             {
-                selectedIndex = 8;
+                selectedIndex = count - 1;
             }
 
             #region Hide Nav Buttons
@@ -714,7 +724,7 @@ namespace MIBETRA
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (listingsDays.Count > 0)
+            if (listingsDays.Count > 0 && selectedIndex < listingsDays.Count)
             {
                 SetListings(listingsDays[selectedIndex].Date);
             }
