@@ -117,6 +117,9 @@ namespace IXTEVIK
 
         public void LoadFAQs()
         {
+            this.Questions.Clear();
+            this.Answers.Clear();
+
             if (File.Exists(engine.dataPath + "/FAQs.xml"))
             {
                 XmlTextReader reader = new XmlTextReader(engine.dataPath + "/FAQs.xml");
