@@ -418,7 +418,7 @@ namespace NetPC
                 ImageEdit.ChangePictureBoxImage(this.PictureBox, null, this.PictureBox.SizeMode);
                 // The old logo is cleared first so it does not stay visible while the new path
                 // loads. InitialImage shows while loading and ErrorImage shows if the load fails.
-                this.PictureBox.ImageLocation = this.NetworkClass.GetImagePathOrURL();
+                InvokeResources.SetPictureBoxImageLocation(this.PictureBox, this.NetworkClass.GetImagePathOrURL());
                 
                 // check network flag picture existance
                 // change flag picture
