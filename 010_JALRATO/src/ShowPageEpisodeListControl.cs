@@ -202,7 +202,7 @@ namespace JALRATO {
         public void FillEpisodeList(List<Episode> season) {
             this.EpisodeListView.Items.Clear();
             if (label1.Text == "Special") {
-                this.EpisodeListView.Columns.RemoveAt(0);
+                this.EpisodeListView.Columns.Remove(this.columnHeader13);
                 for (int i = 0; i < season.Count; i++)
                     this.EpisodeListView.Items.Add(new ListViewItem(new string[] { season[i].EpDate, season[i].Name, season[i].Rating }));
             }
