@@ -943,7 +943,7 @@ namespace TSPC
             }
 
 
-            if(continueDownload) 
+            if(continueDownload && !backgroundWorker3.IsBusy) 
             backgroundWorker3.RunWorkerAsync(new string[] { lstNews.SelectedItems[0].SubItems[1].Text, lstNews.SelectedItems[0].SubItems[7].Text});
         }
         #endregion
