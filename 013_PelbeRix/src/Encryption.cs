@@ -39,8 +39,8 @@ namespace PelbeRix
             StreamWriter sr = null;
             try
             {
-                // Any failure after the delete is ignored, so the file may end up missing or
-                // partial.
+                // Any failure after the delete is passed to the caller, though the file may end up
+                // missing or partial.
                 if (System.IO.File.Exists(filePath))
                     System.IO.File.Delete(filePath);
 
@@ -49,7 +49,12 @@ namespace PelbeRix
                 if (sr != null)
                     sr.Close();
             }
-            catch { }
+            catch
+            {
+                if (sr != null)
+                    sr.Close();
+                throw;
+            }
             GC.Collect();
         }
 
