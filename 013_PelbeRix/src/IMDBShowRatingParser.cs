@@ -89,7 +89,7 @@ namespace PelbeRix
             if (rv.Contains("rel=\"canonical\""))
             {
                 rv = rv.Substring(rv.IndexOf("rel=\"canonical\""));
-                rv = rv.Substring(rv.IndexOf("http://www."));
+                rv = rv.Substring(rv.IndexOf("http"));
                 // The cut is made before the closing "/\" />", so the URL has no trailing slash.
                 rv = rv.Remove(rv.IndexOf("/\" />"));
             }
