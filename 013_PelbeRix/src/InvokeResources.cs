@@ -151,7 +151,9 @@ namespace PelbeRix
 		/// method. Callers must not keep using the previous image after replacing it.
 		/// </summary>
 		private static void SetPictureBoxErrorImageM(PictureBox pictureBox, Image image)
-		{ if (pictureBox.ErrorImage != null) { Image i = pictureBox.ErrorImage; pictureBox.ErrorImage = null; i.Dispose(); } pictureBox.ErrorImage = image; }
+		{ if (pictureBox.ErrorImage != null) { Image i = pictureBox.ErrorImage; pictureBox.ErrorImage = null; if (!IsDefaultErrorImage(i)) i.Dispose(); } pictureBox.ErrorImage = image; }
+		private static bool IsDefaultErrorImage(Image image)
+		{ using (PictureBox p = new PictureBox()) return ReferenceEquals(p.ErrorImage, image); }
 		private delegate void SetPictureBoxErrorImageD(PictureBox pictureBox, Image image);
 		public static void SetPictureBoxErrorImage(PictureBox pictureBox, Image image)
 		{ if (pictureBox.InvokeRequired) pictureBox.Invoke(new SetPictureBoxErrorImageD(SetPictureBoxErrorImageM), new object[] { pictureBox, image }); else SetPictureBoxErrorImageM(pictureBox, image); }
@@ -181,7 +183,9 @@ namespace PelbeRix
 		/// The previous placeholder is disposed before the new one is assigned.
 		/// </summary>
 		private static void SetPictureBoxInitialImageM(PictureBox pictureBox, Image image)
-		{ if (pictureBox.InitialImage != null) { Image i = pictureBox.InitialImage; pictureBox.InitialImage = null; i.Dispose(); } pictureBox.InitialImage = image; }
+		{ if (pictureBox.InitialImage != null) { Image i = pictureBox.InitialImage; pictureBox.InitialImage = null; if (!IsDefaultInitialImage(i)) i.Dispose(); } pictureBox.InitialImage = image; }
+		private static bool IsDefaultInitialImage(Image image)
+		{ using (PictureBox p = new PictureBox()) return ReferenceEquals(p.InitialImage, image); }
 		private delegate void SetPictureBoxInitialImageD(PictureBox pictureBox, Image image);
 		public static void SetPictureBoxInitialImage(PictureBox pictureBox, Image image)
 		{ if (pictureBox.InvokeRequired) pictureBox.Invoke(new SetPictureBoxInitialImageD(SetPictureBoxInitialImageM), new object[] { pictureBox, image }); else SetPictureBoxInitialImageM(pictureBox, image); }
