@@ -84,7 +84,7 @@ namespace PelbeRix
 
         /// <summary>
         /// Text like "S01E02 on NBC at 8pm" gives "S01E02". Text with no " on " returns what
-        /// follows " at ". Returns "-" when " at " is missing.
+        /// precedes " at ". Returns "-" when " at " is missing.
         /// </summary>
         public string GetEpNum(string text)
         {
@@ -95,7 +95,7 @@ namespace PelbeRix
             }
             else if (text.Contains(" at "))
             {
-                ep = text.Split(new string[] { " at " }, StringSplitOptions.None)[1];
+                ep = text.Split(new string[] { " at " }, StringSplitOptions.None)[0];
             }
             return ep;
         }
