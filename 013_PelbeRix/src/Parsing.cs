@@ -659,7 +659,11 @@ namespace PelbeRix
         public string GetDescription(string Text)
         {
             // 27 is the length of "<div class=\"show_synopsis\">". If the marker is absent,
-            // IndexOf returns -1 and the text is taken from index 26 instead.
+            // "-" is returned.
+            if (!Text.Contains("<div class=\"show_synopsis\">"))
+            {
+                return "-";
+            }
             string desc = Text.Substring(Text.IndexOf("<div class=\"show_synopsis\">") + 27);
             // The search for "</div>" is done on a lowercased copy so that "</DIV>" also ends the
             // synopsis. Lowercasing keeps the indices the same.
