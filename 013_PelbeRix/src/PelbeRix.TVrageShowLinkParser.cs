@@ -95,7 +95,7 @@ namespace PelbeRix
 							temp = elem.Text.Replace("'", "");
 							temp = temp.Replace(".", "");
 							if (temp.ToLower().Contains(title.ToLower())){
-								this.link = elem.Attributes[0].Value;
+								this.link = elem.Attributes["href"].Value;
 								found = false;
 							}
 						}
