@@ -200,8 +200,8 @@ namespace PelbeRix
 			System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
 			System.Xml.XmlNode newXmlNode = xmlDocument.CreateNode(System.Xml.XmlNodeType.XmlDeclaration, "", "");
 			xmlDocument.AppendChild(newXmlNode);
-			// Any failure in building folders, the XML or the encrypted write is swallowed, so
-			// callers get no sign that the save did not happen.
+			// Any failure in building folders, the XML or the encrypted write is passed on, so
+			// callers learn that the save did not happen.
 			try
 			{
 				//Element for root  
@@ -248,7 +248,7 @@ namespace PelbeRix
 				// The element names written here must match the cases read in LoadInfoXml.
 				Encryption.EncryptXML(engine.dataPath + "/Shows/" + StringEdit.CheckForSpecialChars(ShowName) + "/OST/" + StringEdit.CheckForSpecialChars(Title) + "/Info.tvt", xmlDocument);
 			}
-			catch { }
+			catch { throw; }
 		}
 
 	}
