@@ -156,7 +156,7 @@ namespace PelbeRix
                     }
                     shareLink = xDoc.DocumentElement.ChildNodes[i].ChildNodes[2].InnerText;
 
-                    if (name == "" || shareLink == "" || name == "-" || shareLink == "-" || addedLinks.Contains(shareLink))
+                    if (name == "" || shareLink == "" || name == "-" || shareLink == "-" || addedLinks.Contains(shareLink) || list.ContainsKey(name))
                     {
                         continue;
                     }
@@ -562,7 +562,7 @@ namespace PelbeRix
                                 }
                                 break;
                             case XmlNodeType.Text:
-                                if (!DeleteBlock)
+                                if (!DeleteBlock || name == "Path")
                                 {
                                     switch (name)
                                     {
