@@ -116,7 +116,11 @@ namespace PelbeRix
                     }
 
                     if (tag.Attributes.Contains("class") && tag.Attributes["class"].Value == "summary")
-                        Description = ((HtmlElement)tag.FirstChild.Next).Text;
+                    {
+                        HtmlElement summary = tag.FirstChild == null ? null : tag.FirstChild.Next as HtmlElement;
+                        if (summary != null)
+                            Description = summary.Text;
+                    }
 
                     ListAllHyperlinks(tag.Nodes);
                 }
@@ -179,7 +183,8 @@ namespace PelbeRix
         public string GetDescription(string text)
         {
             text = text.Substring(text.IndexOf("<td id='fav'>"));
-            text = text.Substring(text.IndexOf("span") - 1, text.IndexOf("</span>"));
+            int start = text.IndexOf("span") - 1;
+            text = text.Substring(start, text.IndexOf("</span>") - start);
             text = HtmlFilter(text);
 
             if (text == "Description coming soon ..." || text == "")
