@@ -47,6 +47,8 @@ namespace PelbeRix
         /// </summary>
         public string temp;
 
+        private string tempURL;
+
         public List<string> CrewMembers, Position, CrewMembersURLs;
 
         public List<string> SimilarShows;
@@ -150,11 +152,11 @@ namespace PelbeRix
                 // With an air day this gives e.g. "Monday" + "s at 8:00 PM" -> "Mondays at 8:00
                 // PM". Without one it gives "At 8:00 PM". The time format follows the current
                 // culture.
-                if (Day.Trim() != "")
+                if (Time.Trim() != "" && Day.Trim() != "")
                 {
                     this.AirDate = Day + "s at " + Convert.ToDateTime(Time).ToShortTimeString();
                 }
-                else
+                else if (Time.Trim() != "")
                 {
                     this.AirDate = "At " + Convert.ToDateTime(Time).ToShortTimeString();
                 }
@@ -178,6 +180,10 @@ namespace PelbeRix
 
                 // An empty genre list yields "-" instead of an empty string.
                 this.GenresString = this.ListToString(this.GenresList);
+            }
+            catch (WebException)
+            {
+                throw;
             }
             catch
             {
@@ -553,6 +559,7 @@ namespace PelbeRix
             {
                 this.Found = false;
                 this.temp = "";
+                this.tempURL = "-";
 
                 HttpWebRequest HttpRequest = (HttpWebRequest)HttpWebRequest.Create(strURL);
                 HttpRequest.KeepAlive = false;
@@ -605,6 +612,7 @@ namespace PelbeRix
                     }
                     if (this.Found && (element.Name.ToLower() == "a"))
                     {
+                        this.tempURL = "-";
                         if (this.CastMembers.Count == 0)
                         {
                             this.temp = element.Text;
@@ -619,19 +627,20 @@ namespace PelbeRix
 
                     if (this.Found && element.Attributes.Contains("href"))
                     {
-                        // Only the first attribute is tested. An href in any other position never
-                        // adds a URL, so this list can drift out of step with CastMembers.
-                        if (element.Attributes[0].Value.Contains("/person/id"))
+                        // The person URL is held until the matching pair is added, so this list
+                        // stays in step with CastMembers.
+                        string href = element.Attributes[element.Attributes.IndexOf("href")].Value;
+                        if (href.Contains("/person/id"))
                         {
                             try
                             {
-                                if (!element.Attributes[0].Value.Contains("http://www.tvrage.com"))
+                                if (!href.Contains("http://www.tvrage.com"))
                                 {
-                                    this.CastMembersURLs.Add("http://www.tvrage.com" + element.Attributes[0].Value);
+                                    this.tempURL = "http://www.tvrage.com" + href;
                                 }
                                 else
                                 {
-                                    this.CastMembersURLs.Add(element.Attributes[0].Value);
+                                    this.tempURL = href;
                                 }
                             }
                             catch
@@ -646,6 +655,7 @@ namespace PelbeRix
                     {
                         this.CastMembers.Add(this.TextFilter(this.temp));
                         this.Characters.Add(this.TextFilter(element.Text));
+                        this.CastMembersURLs.Add(this.tempURL);
                     }
                     this.ListAllHyperlinks1((nodes[i] as HtmlElement).Nodes);
                 }
@@ -659,6 +669,7 @@ namespace PelbeRix
             {
                 this.Found = false;
                 this.temp = "";
+                this.tempURL = "-";
 
                 HttpWebRequest HttpRequest = (HttpWebRequest)HttpWebRequest.Create(strURL);
                 HttpRequest.KeepAlive = false;
@@ -710,6 +721,7 @@ namespace PelbeRix
                     }
                     if (this.Found && (element.Name.ToLower() == "a"))
                     {
+                        this.tempURL = "-";
                         if (this.CrewMembers.Count == 0)
                         {
                             this.temp = element.Text;
@@ -721,17 +733,18 @@ namespace PelbeRix
                     }
                     if (this.Found && element.Attributes.Contains("href"))
                     {
-                        if (element.Attributes[0].Value.Contains("/person/id"))
+                        string href = element.Attributes[element.Attributes.IndexOf("href")].Value;
+                        if (href.Contains("/person/id"))
                         {
                             try
                             {
-                                if (!element.Attributes[0].Value.Contains("http://www.tvrage.com"))
+                                if (!href.Contains("http://www.tvrage.com"))
                                 {
-                                    this.CrewMembersURLs.Add("http://www.tvrage.com" + element.Attributes[0].Value);
+                                    this.tempURL = "http://www.tvrage.com" + href;
                                 }
                                 else
                                 {
-                                    this.CrewMembersURLs.Add(element.Attributes[0].Value);
+                                    this.tempURL = href;
                                 }
                             }
                             catch
@@ -743,6 +756,7 @@ namespace PelbeRix
                     {
                         this.CrewMembers.Add(this.TextFilter(this.temp));
                         this.Position.Add(this.TextFilter(element.Text));
+                        this.CrewMembersURLs.Add(this.tempURL);
                     }
                     this.ListAllHyperlinks2((nodes[i] as HtmlElement).Nodes);
                 }
