@@ -140,7 +140,7 @@ namespace PelbeRix
                     description = false;
                 }
 
-                if (element.Name.ToLower() == "img" && element.Attributes["src"].Value.Contains("http://images.tvrage.com/screencaps"))
+                if (element.Name.ToLower() == "img" && element.Attributes.Contains("src") && element.Attributes["src"].Value.Contains("http://images.tvrage.com/screencaps"))
                     ImageURL = element.Attributes["src"].Value;
 
                 // A div whose id contains "fp2" marks that the next script element holds the
@@ -167,7 +167,8 @@ namespace PelbeRix
                     {
                         int start = script.IndexOf("http://images");
                         int end = script.IndexOf(".jpg") + 4;
-                        ImageURL = script.Substring(start, end - start);
+                        if (start >= 0)
+                            ImageURL = script.Substring(start, end - start);
                     }
 
                     try
@@ -191,10 +192,8 @@ namespace PelbeRix
                 if (element.Name.ToLower() == "h5" && element.Text == "Main Cast")
                     guests = false;
 
-                // The link is read from the first attribute, so this matches only when href comes
-                // first.
-                if (guests && element.Name.ToLower() == "a" && element.Attributes.Contains("href") && element.Attributes[0].Value.Contains("/person/id"))
-                    p = new Person(engine, ModifyName(element.Text), "", element.Attributes[0].Value, "Cast");
+                if (guests && element.Name.ToLower() == "a" && element.Attributes.Contains("href") && element.Attributes["href"].Value.Contains("/person/id"))
+                    p = new Person(engine, ModifyName(element.Text), "", element.Attributes["href"].Value, "Cast");
 
                 if (guests && element.Name.ToLower() == "b" && element.Text == "played")
                 {
