@@ -61,7 +61,9 @@ namespace PelbeRix
                 HttpStream.Close();
                 HttpRepsonse.Close();
                 // The lists are cleared only after the download succeeds, so a failed attempt
-                // leaves the previous results in place. Albums and index are not reset here.
+                // leaves the previous results in place. Albums and index are reset with them.
+                Albums.Clear();
+                index = -1;
                 Titles.Clear();
                 ImageURLs.Clear();
                 ReleaseDates.Clear();
@@ -154,30 +156,30 @@ namespace PelbeRix
                     }
                     // Only the first attribute-less b after an album start is its title. The flag
                     // stops later bold labels from replacing it.
-                    if (title && ((element.Name.ToLower() == "b") && (element.Attributes.Count == 0)))
+                    if (index >= 0 && title && ((element.Name.ToLower() == "b") && (element.Attributes.Count == 0)))
                     {
                         Titles[index] = element.Text;
                         title = false;
                     }
-                    if (((element.Name.ToLower() == "img") && (element.Attributes.Count > 0)) && (element.Attributes[0].Value != ""))
+                    if (index >= 0 && ((element.Name.ToLower() == "img") && (element.Attributes.Count > 0)) && (element.Attributes[0].Value != ""))
                     {
                         ImageURLs[index] = element.Attributes[0].Value;
                     }
-                    if ((element.Name.ToLower() == "b") && (element.Text == "Released On: "))
+                    if (index >= 0 && (element.Name.ToLower() == "b") && (element.Text == "Released On: "))
                     {
                         // The value is the node right after the label, so the label text has to
                         // match exactly, trailing space included.
                         ReleaseDates[index] = element.Next.ToString();
                     }
-                    if ((element.Name.ToLower() == "b") && (element.Text == "Production Company: "))
+                    if (index >= 0 && (element.Name.ToLower() == "b") && (element.Text == "Production Company: "))
                     {
                         ProductionCompanys[index] = element.Next.ToString();
                     }
-                    if ((element.Name.ToLower() == "b") && (element.Text == "Description: "))
+                    if (index >= 0 && (element.Name.ToLower() == "b") && (element.Text == "Description: "))
                     {
                         // Nodes are gathered until the next bullet separator. A text node cannot
                         // be cast to HtmlElement, so the catch appends its text and steps past it.
-                        while (element.Next.ToString() != "&bull; ")
+                        while (element.Next != null && element.Next.ToString() != "&bull; ")
                         {
                             if (((element.IsElement() && (element.Name == "br"))) && (element.Text.ToLower() != ""))
                             {
@@ -191,6 +193,10 @@ namespace PelbeRix
                             catch
                             {
                                 temp += element.Next.ToString();
+                                if (!(element.Next.Next is HtmlElement))
+                                {
+                                    break;
+                                }
                                 element = (HtmlElement)element.Next.Next;
                             }
                         }
@@ -198,7 +204,7 @@ namespace PelbeRix
                         Descriptions[index] = temp;
                         temp = "";
                     }
-                    if (((element.Name.ToLower() == "a") && (element.Text == "View all information")) && (element.Attributes[0].Value != ""))
+                    if (index >= 0 && ((element.Name.ToLower() == "a") && (element.Text == "View all information")) && (element.Attributes[0].Value != ""))
                     {
                         FullInfoURLs[index] = "http://www.tvrage.com" + element.Attributes[0].Value;
                     }
