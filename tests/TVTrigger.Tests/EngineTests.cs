@@ -22,6 +22,8 @@ namespace TVTrigger.Tests
             AddShow(shows, "Lost", "lost", "Drama, Sci-Fi", "ABC");
             AddShow(shows, "The Office", "the_office", "Comedy", "NBC (US)");
             AddShow(shows, "Law and Order", "law_and_order", "Drama", "-");
+            // Named as the one above once its ampersand is read as "and": the first one is kept.
+            AddShow(shows, "Law & Order", "law_order", "Drama", "-");
             SaveLoad.SaveShowsShareTVInfo(shows, dataPath);
             File.WriteAllText(Path.Combine(dataPath, "HomePage", "Featured", "FeaturedShows.xml"),
                 "<Featured><Show><Title>Law &amp;amp; Order</Title><Link>http://sharetv.org/shows/law_and_order</Link></Show></Featured>");

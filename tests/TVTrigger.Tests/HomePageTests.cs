@@ -88,6 +88,10 @@ namespace TVTrigger.Tests
                     Assert.Equal(9, listings.listingsDays.Count);
                     Assert.Equal(4, Walk(listings, (Label)listings.GetFieldValue("NextButt")));
                     Assert.Equal(8, Walk(listings, (Label)listings.GetFieldValue("PrevButt")));
+
+                    // Fewer days, as a shorter listing leaves: Next stops at the last one.
+                    listings.listingsDays.RemoveRange(2, 7);
+                    Assert.Equal(1, Walk(listings, (Label)listings.GetFieldValue("NextButt")));
                 }
             }
             finally
@@ -176,6 +180,10 @@ namespace TVTrigger.Tests
 
                 page.UpdateInfo(new ListingsDay());
                 Assert.Empty(page.flowLayoutPanel1.Controls);
+
+                // A listing with no network still gives its episode.
+                day.SetInfoToLastEp("7x10 at 9:30pm");
+                Assert.Equal("7x10", day.listingEpisodes[1].Episode);
             }
         }
 

@@ -73,6 +73,13 @@ namespace TVTrigger.Tests
                     System.Xml.XmlDocument update = new System.Xml.XmlDocument();
                     update.Load(Path.Combine(host.engine.dataPath, "TVTUpdate.xml"));
                     Assert.Equal("0", update.SelectSingleNode("/Update/Version").InnerText);
+
+                    // An update's deletions are kept in the merged list.
+                    string listed = Path.Combine(host.engine.dataPath, "Update1.xml");
+                    File.WriteAllText(listed, "<Update><Version>1</Version><Insertions></Insertions><Deletions><File><Path>Old.dll</Path></File></Deletions></Update>");
+                    SaveLoad.MergeNSaveUpdateXMLS("1", new System.Collections.Generic.List<string> { listed }, listed + ".merged");
+                    update.Load(listed + ".merged");
+                    Assert.Equal("Old.dll", update.SelectSingleNode("/Update/Deletions/File/Path").InnerText);
                 }
             }
             finally

@@ -250,6 +250,42 @@ namespace TVTrigger.Tests
             }
         }
 
+        /// <summary>
+        /// A favourite taken out elsewhere, as Browse's heart does, while another one is selected.
+        /// </summary>
+        [Fact]
+        public void RemovingAnotherFavouriteLeavesNoSelectionWithItsButtonsOn()
+        {
+            Engine engine = new Engine();
+            foreach (string name in new[] { "Harbor Lights", "Cops and Coders" })
+            {
+                string link = "http://sharetv.org/shows/" + name.ToLower().Replace(' ', '_');
+                Show show = new Show(engine, name, link);
+                show.Seasons = new List<Season> { new Season(1) };
+                show.Special = new List<Episode>();
+                show.SaveAllSeasons();
+                engine.Shows.Add(name, show);
+                System.Xml.XmlDocument info = new System.Xml.XmlDocument();
+                info.LoadXml("<Show><GeneralInfo><Status>Running</Status></GeneralInfo></Show>");
+                Directory.CreateDirectory(Path.Combine(dataPath, "Shows", name));
+                Encryption.EncryptXML(Path.Combine(dataPath, "Shows", name, "Info.tvt"), info);
+                engine.settings.showsSettings.Add(new FavdShowSettings(name, link));
+            }
+            SaveLoad.SaveShowsShareTVInfo(engine.Shows, dataPath);
+            engine.settings.SaveSettings();
+
+            using (MainForm form = ShownMainForm())
+            {
+                FlowLayoutPanel panel = (FlowLayoutPanel)form.FavoriteshowsPage1.GetFieldValue("flowLayoutPanel1");
+                Ui.Click(((CALMENO.FavsItemControl)panel.Controls[1]).TitleLabel);
+
+                form.FavoriteshowsPage1.RemoveFromFavorites(form.engine.GetShowByName("Harbor Lights"), false);
+
+                Assert.False(((CALMENO.FavsItemControl)Assert.Single(panel.Controls)).isSelected);
+                Assert.False(((Control)form.FavoriteshowsPage1.GetFieldValue("triggerLabel1")).Enabled);
+            }
+        }
+
         [Fact]
         public void AFavouriteAiringLaterTodayIsAnnouncedOnceByAPopup()
         {

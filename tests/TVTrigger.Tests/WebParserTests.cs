@@ -74,6 +74,19 @@ namespace TVTrigger.Tests
         }
 
         [Fact]
+        public void NetworkPageWithoutASynopsisGivesItsOtherDetails()
+        {
+            pages["/networks/US/ABC"] = "<html><body><h2 class=\"content_title hover_blue\">ABC<br></h2><b>First Broadcast</b>: 1948<br></body></html>";
+            Network network = new Network(null, "ABC", site + "/networks/US/ABC");
+
+            network.LoadInfoWeb();
+
+            Assert.True(network.InfoLoaded);
+            Assert.Equal("1948", network.FirstBroadCast);
+            Assert.Equal("-", network.Description);
+        }
+
+        [Fact]
         public void PersonPageGivesTheProfile()
         {
             pages["/person/id-1001"] = "<html><body><h2 class=\"content_title\">Actor One</h2>\n" +
