@@ -1,5 +1,5 @@
 /* Stand-in for the Windows API entry points (user32, gdi32, kernel32, wininet) that the program
- * declares with DllImport, which do not exist under Mono: 014_TVTrigger/App.config maps those DLL
+ * declares with DllImport, which do not exist under Mono: TVTrigger/App.config maps those DLL
  * names here. Each call answers plainly: the machine is connected, calls succeed, and what they
  * hand back is empty or zero. No window is touched. */
 #include <stdint.h>
