@@ -2490,11 +2490,11 @@ namespace PelbeRix
         {
             // A URL counts as valid only when the response content type contains "audio". Any
             // error returns false.
-            WebRequest w = System.Net.WebRequest.Create(URL);
+            WebRequest request = System.Net.WebRequest.Create(URL);
             try
             {
-                using (WebResponse s = w.GetResponse())
-                if (!(s.ContentType.Contains("audio")))
+                using (WebResponse response = request.GetResponse())
+                if (!(response.ContentType.Contains("audio")))
                     return false;
             }
             catch { return false; }

@@ -41,13 +41,13 @@ namespace PelbeRix
 
             try
             {
-                HttpWebRequest j = (HttpWebRequest)WebRequest.Create(strURL);
-                j.KeepAlive = false;
-                WebResponse k = j.GetResponse();
-                System.IO.Stream l = k.GetResponseStream();
-                HtmlDocument doc = HtmlDocument.Create(l);
-                l.Close();
-                k.Close();
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(strURL);
+                request.KeepAlive = false;
+                WebResponse response = request.GetResponse();
+                System.IO.Stream stream = response.GetResponseStream();
+                HtmlDocument doc = HtmlDocument.Create(stream);
+                stream.Close();
+                response.Close();
 
                 ListAllHyperlinks(doc.Nodes);
 

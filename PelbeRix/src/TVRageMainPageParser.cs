@@ -563,11 +563,11 @@ namespace PelbeRix
 
                 HttpWebRequest HttpRequest = (HttpWebRequest)HttpWebRequest.Create(strURL);
                 HttpRequest.KeepAlive = false;
-                WebResponse HttpRepsonse = HttpRequest.GetResponse();
-                Stream HttpStream = HttpRepsonse.GetResponseStream();
+                WebResponse HttpResponse = HttpRequest.GetResponse();
+                Stream HttpStream = HttpResponse.GetResponseStream();
                 HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
                 HttpStream.Close();
-                HttpRepsonse.Close();
+                HttpResponse.Close();
 
                 this.ListAllHyperlinks1(MainDocument.Nodes);
                 this.Worked = true;
@@ -673,11 +673,11 @@ namespace PelbeRix
 
                 HttpWebRequest HttpRequest = (HttpWebRequest)HttpWebRequest.Create(strURL);
                 HttpRequest.KeepAlive = false;
-                WebResponse HttpRepsonse = HttpRequest.GetResponse();
-                Stream HttpStream = HttpRepsonse.GetResponseStream();
+                WebResponse HttpResponse = HttpRequest.GetResponse();
+                Stream HttpStream = HttpResponse.GetResponseStream();
                 HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
                 HttpStream.Close();
-                HttpRepsonse.Close();
+                HttpResponse.Close();
                 this.ListAllHyperlinks2(MainDocument.Nodes);
                 this.Worked = true;
             }
@@ -772,11 +772,11 @@ namespace PelbeRix
 
                 HttpWebRequest HttpRequest = (HttpWebRequest)HttpWebRequest.Create(strURL);
                 HttpRequest.KeepAlive = false;
-                WebResponse HttpRepsonse = HttpRequest.GetResponse();
-                Stream HttpStream = HttpRepsonse.GetResponseStream();
+                WebResponse HttpResponse = HttpRequest.GetResponse();
+                Stream HttpStream = HttpResponse.GetResponseStream();
                 HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
                 HttpStream.Close();
-                HttpRepsonse.Close();
+                HttpResponse.Close();
                 this.ListAllHyperlinks3(MainDocument.Nodes);
                 this.Worked = true;
             }

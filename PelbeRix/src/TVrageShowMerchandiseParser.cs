@@ -55,11 +55,11 @@ namespace PelbeRix
 
                 HttpWebRequest HttpRequest = (HttpWebRequest)HttpWebRequest.Create(strURL);
                 HttpRequest.KeepAlive = false;
-                WebResponse HttpRepsonse = HttpRequest.GetResponse();
-                Stream HttpStream = HttpRepsonse.GetResponseStream();
+                WebResponse HttpResponse = HttpRequest.GetResponse();
+                Stream HttpStream = HttpResponse.GetResponseStream();
                 HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
                 HttpStream.Close();
-                HttpRepsonse.Close();
+                HttpResponse.Close();
                 // The lists are cleared only after the download succeeds, so a failed attempt
                 // leaves the previous results in place. Albums and index are reset with them.
                 Albums.Clear();
@@ -227,11 +227,11 @@ namespace PelbeRix
 
             HttpWebRequest HttpRequest = (HttpWebRequest)HttpWebRequest.Create(strURL);
             HttpRequest.KeepAlive = false;
-            WebResponse HttpRepsonse = HttpRequest.GetResponse();
-            Stream HttpStream = HttpRepsonse.GetResponseStream();
+            WebResponse HttpResponse = HttpRequest.GetResponse();
+            Stream HttpStream = HttpResponse.GetResponseStream();
             HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
             HttpStream.Close();
-            HttpRepsonse.Close();
+            HttpResponse.Close();
             ListAllHyperlinks2(MainDocument.Nodes);
             return Features;
             
