@@ -79,7 +79,7 @@ namespace PelbeRix
                 if (element.Name.ToLower() == "span" && element.Attributes["itemprop"] != null && element.Attributes["itemprop"].Value == "ratingValue")
                     Rating = element.Text + "/10";
                 
-                ListAllHyperlinks((node as HtmlElement).Nodes);
+                ListAllHyperlinks(element.Nodes);
             }
         }
 

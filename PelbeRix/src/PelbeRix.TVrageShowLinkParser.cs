@@ -102,7 +102,7 @@ namespace PelbeRix
 
 						// Children are searched depth first. An exception on an element skips that
 						// element's children.
-						ListAllHyperlinks((node as HtmlElement).Nodes, title);
+						ListAllHyperlinks(elem.Nodes, title);
 					}
 					catch{}
 				}  

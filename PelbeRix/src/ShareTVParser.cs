@@ -103,7 +103,7 @@ namespace PelbeRix
 
                             if (tag.Text.Contains("Genre:"))
                             {
-                                ListAllHyperlinks2(((HtmlElement)tag.Next.Next).Nodes);
+                                ListGenres(((HtmlElement)tag.Next.Next).Nodes);
                             }
 
                             if (tag.Text.Contains("Type:"))
@@ -127,7 +127,7 @@ namespace PelbeRix
             }
         }
 
-        public void ListAllHyperlinks2(HtmlNodeCollection nodes)
+        public void ListGenres(HtmlNodeCollection nodes)
         {
             foreach (HtmlNode node in nodes)
             {
@@ -144,7 +144,7 @@ namespace PelbeRix
                             Genres.Add(CapitalizeWord(tag.Text));
                     }
 
-                    ListAllHyperlinks2(tag.Nodes);
+                    ListGenres(tag.Nodes);
                 }
             }
         }

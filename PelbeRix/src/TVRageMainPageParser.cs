@@ -569,7 +569,7 @@ namespace PelbeRix
                 HttpStream.Close();
                 HttpResponse.Close();
 
-                this.ListAllHyperlinks1(MainDocument.Nodes);
+                this.ListCastMembers(MainDocument.Nodes);
                 this.Worked = true;
             }
             catch (WebException)
@@ -595,7 +595,7 @@ namespace PelbeRix
             }
         }
 
-        private void ListAllHyperlinks1(HtmlNodeCollection nodes)
+        private void ListCastMembers(HtmlNodeCollection nodes)
         {
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -657,7 +657,7 @@ namespace PelbeRix
                         this.Characters.Add(this.TextFilter(element.Text));
                         this.CastMembersURLs.Add(this.tempURL);
                     }
-                    this.ListAllHyperlinks1((nodes[i] as HtmlElement).Nodes);
+                    this.ListCastMembers(element.Nodes);
                 }
             }
         }
@@ -678,7 +678,7 @@ namespace PelbeRix
                 HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
                 HttpStream.Close();
                 HttpResponse.Close();
-                this.ListAllHyperlinks2(MainDocument.Nodes);
+                this.ListCrewMembers(MainDocument.Nodes);
                 this.Worked = true;
             }
             catch (WebException )
@@ -705,10 +705,10 @@ namespace PelbeRix
         }
 
         /// <summary>
-        /// Mirrors ListAllHyperlinks1, but fills the crew lists and pairs each name with a
+        /// Mirrors ListCastMembers, but fills the crew lists and pairs each name with a
         /// position.
         /// </summary>
-        private void ListAllHyperlinks2(HtmlNodeCollection nodes)
+        private void ListCrewMembers(HtmlNodeCollection nodes)
         {
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -758,7 +758,7 @@ namespace PelbeRix
                         this.Position.Add(this.TextFilter(element.Text));
                         this.CrewMembersURLs.Add(this.tempURL);
                     }
-                    this.ListAllHyperlinks2((nodes[i] as HtmlElement).Nodes);
+                    this.ListCrewMembers(element.Nodes);
                 }
             }
         }
@@ -777,7 +777,7 @@ namespace PelbeRix
                 HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
                 HttpStream.Close();
                 HttpResponse.Close();
-                this.ListAllHyperlinks3(MainDocument.Nodes);
+                this.ListSimilarShows(MainDocument.Nodes);
                 this.Worked = true;
             }
             catch (WebException)
@@ -803,7 +803,7 @@ namespace PelbeRix
             }
         }
 
-        private void ListAllHyperlinks3(HtmlNodeCollection nodes)
+        private void ListSimilarShows(HtmlNodeCollection nodes)
         {
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -828,7 +828,7 @@ namespace PelbeRix
                     {
                         this.Found = false;
                     }
-                    this.ListAllHyperlinks3((nodes[i] as HtmlElement).Nodes);
+                    this.ListSimilarShows(element.Nodes);
                 }
             }
         }
@@ -961,7 +961,7 @@ namespace PelbeRix
         /// <summary>
         /// Keeps the last img whose first attribute is src and points at the image host.
         /// </summary>
-        private void ListAllHyperlinks4(HtmlNodeCollection nodes)
+        private void ListImageURL(HtmlNodeCollection nodes)
         {
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -972,7 +972,7 @@ namespace PelbeRix
                     {
                         this.ImageURL = element.Attributes[0].Value;
                     }
-                    this.ListAllHyperlinks4((nodes[i] as HtmlElement).Nodes);
+                    this.ListImageURL(element.Nodes);
                 }
             }
         }

@@ -210,7 +210,7 @@ namespace PelbeRix
                 if (element.Name.ToLower() == "b" && (element.Text == "Episode Notes" || element.Text == "Main Cast"))
                     guests = false;
 
-                ListAllHyperlinks((node as HtmlElement).Nodes);
+                ListAllHyperlinks(element.Nodes);
             }
         }
 

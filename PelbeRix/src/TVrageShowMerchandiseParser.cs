@@ -77,7 +77,7 @@ namespace PelbeRix
                 {
                     this.ListAllHyperlinks(MainDocument.Nodes);
                 }
-                // This relies on TableListAllHyperlinks adding to all six lists together, so the
+                // This relies on ListAlbums adding to all six lists together, so the
                 // indexes below stay in range.
                 for (int i = 0; i < this.Titles.Count; i++)
                 {
@@ -121,19 +121,19 @@ namespace PelbeRix
                 {
                     if (((element.Name.ToLower() == "table") && element.Attributes.Contains("class")) && (element.Attributes[element.Attributes.IndexOf("class")].Value == "b"))
                     {
-                        this.TableListAllHyperlinks(element.Nodes);
+                        this.ListAlbums(element.Nodes);
                         break;
                     }
                     else
                     {
-                        this.ListAllHyperlinks((nodes[i] as HtmlElement).Nodes);
+                        this.ListAllHyperlinks(element.Nodes);
                     }
                 }
             }
         }
 
 
-        private void TableListAllHyperlinks(HtmlNodeCollection nodes)
+        private void ListAlbums(HtmlNodeCollection nodes)
         {
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -211,7 +211,7 @@ namespace PelbeRix
 
                     // The walk recurses into every element, so labels nested at any depth still
                     // attach to the current album index.
-                    this.TableListAllHyperlinks((nodes[i] as HtmlElement).Nodes);
+                    this.ListAlbums((nodes[i] as HtmlElement).Nodes);
                 }
             }
         }
@@ -232,12 +232,12 @@ namespace PelbeRix
             HtmlDocument MainDocument = HtmlDocument.Create(HttpStream);
             HttpStream.Close();
             HttpResponse.Close();
-            ListAllHyperlinks2(MainDocument.Nodes);
+            ListFeatures(MainDocument.Nodes);
             return Features;
             
         }
 
-        private void ListAllHyperlinks2(HtmlNodeCollection nodes)
+        private void ListFeatures(HtmlNodeCollection nodes)
         {
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -251,7 +251,7 @@ namespace PelbeRix
                         Features = TextFilter(element.Html.Substring(element.Html.IndexOf("Features: ") + 14));
                     }
 
-                    this.ListAllHyperlinks2((nodes[i] as HtmlElement).Nodes);
+                    this.ListFeatures(element.Nodes);
                 }
             }
         }
