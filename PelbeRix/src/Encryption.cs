@@ -46,14 +46,11 @@ namespace PelbeRix
 
                 sr = System.IO.File.CreateText(filePath);
                 sr.Write(encrypted);
-                if (sr != null)
-                    sr.Close();
             }
-            catch
+            finally
             {
                 if (sr != null)
                     sr.Close();
-                throw;
             }
             GC.Collect();
         }
