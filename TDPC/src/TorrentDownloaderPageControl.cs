@@ -1618,13 +1618,13 @@ namespace TDPC
                     Directory.CreateDirectory(torrentsPath);
             }
 
-            // DHT is only created, registered and started when the node file can be read. A
-            // missing or unreadable file skips DHT setup entirely, not just the seeding of known
-            // nodes.
+            // A first run has no node file yet, and DHT then starts with no known nodes. An
+            // unreadable file skips DHT setup entirely.
             byte[] nodes = null;
             try
             {
-                nodes = File.ReadAllBytes(dhtNodeFile);
+                if (File.Exists(dhtNodeFile))
+                    nodes = File.ReadAllBytes(dhtNodeFile);
                 DhtListener listener = new DhtListener(new IPEndPoint(IPAddress.Any, port));
                 DhtEngine dht = new DhtEngine(listener);
                 engine.RegisterDht(dht);
@@ -1660,12 +1660,11 @@ namespace TDPC
                         // torrents.
                         TorrentManager manager = new TorrentManager(torrent, torrentNameToPath[torrent.Name], torrentDefaults);
                         // Fast-resume data is keyed by the info hash in hex. Without it the
-                        // manager is rebuilt on downloadsPath, so the saved Path only applies when
-                        // resume data exists too.
+                        // manager is rebuilt on the saved Path too.
                         if (fastResume.ContainsKey(torrent.InfoHash.ToHex()))
                             manager.LoadFastResume(new FastResume((BEncodedDictionary)fastResume[torrent.InfoHash.ToHex()]));
                         else
-                            manager = new TorrentManager(torrent, downloadsPath, torrentDefaults);
+                            manager = new TorrentManager(torrent, torrentNameToPath[torrent.Name], torrentDefaults);
 
                         manager.PeersFound += new EventHandler<PeersAddedEventArgs>(manager_PeersFound);
                         manager.PeerConnected += new EventHandler<PeerConnectionEventArgs>(manager_PeerConnected);
@@ -2068,6 +2067,8 @@ namespace TDPC
         {
             string name = "";
             Torrent torrent = null;
+            // The folder chosen in the info dialog, or "" when the dialog is not shown.
+            string path = "";
             IDictionary<string, bool> filesSelection = new Dictionary<string, bool>();
 
             try
@@ -2077,11 +2078,12 @@ namespace TDPC
             catch (Exception e)
             {
                 ReflectionEdit.LoadMethod(mainForm, "AddNotifier", new TaskbarNotifier("Downloader Exception!", e.Message));
+                return;
             }
 
             if (tvtEngine.settings.ShowTorrentInfoDialog)
             {
-                string path = downloadsPath;
+                path = downloadsPath;
                 // "-" means no folder is set for the show, and the dialog then opens on
                 // downloadsPath.
                 if (showSettings.DownDirectory != "-")
@@ -2127,17 +2129,18 @@ namespace TDPC
             {
                 name = torrent.Name;
 
-                string path = "";
-
-                // The folder used here comes from the show settings again, falling back to
-                // downloadsPath when it does not exist.
-                if (Directory.Exists(showSettings.DownDirectory))
+                // Without a folder from the dialog, it comes from the show settings, falling
+                // back to downloadsPath when it does not exist.
+                if (path == "")
                 {
-                    path = showSettings.DownDirectory;
-                }
-                else
-                {
-                    path = downloadsPath;
+                    if (Directory.Exists(showSettings.DownDirectory))
+                    {
+                        path = showSettings.DownDirectory;
+                    }
+                    else
+                    {
+                        path = downloadsPath;
+                    }
                 }
 
                 TorrentManager manager = new TorrentManager(torrent, path, torrentDefaults);
@@ -3334,12 +3337,15 @@ namespace TDPC
                     // A torrent that is hashing is left in place. The save below still runs.
                     if (torrents[index].State != TorrentState.Hashing)
                     {
-                        torrents[index].Pause();
+                        torrents[index].Stop();
                         // The timer is turned off while the lists change so that UpdateList and
                         // the peer handlers skip this window.
                         timer1.Enabled = false;
                         try
                         {
+                            // Out of the engine too, so Start All leaves it and it can be added
+                            // again.
+                            engine.Unregister(torrents[index]);
                             torrents.RemoveAt(index);
 
                             InvokeResources.RemoveListViewItemByIndex(DownloadsList, DownloadsList.SelectedItems[0].Index);
@@ -3425,7 +3431,7 @@ namespace TDPC
         }
 
         /// <summary>
-        /// Pauses every complete torrent, takes it and its row out and deletes its .torrent file.
+        /// Stops every complete torrent, takes it and its row out and deletes its .torrent file.
         /// </summary>
         public void RemoveCompletedTorrents()
         {
@@ -3443,8 +3449,9 @@ namespace TDPC
                     if (torrents[tIndex].Complete)
                     {
                         filepath = torrents[tIndex].Torrent.TorrentPath;
-                        torrents[tIndex].Pause();
-                        // Out of the list, as RemoveTorrent takes one out.
+                        torrents[tIndex].Stop();
+                        // Out of the engine and the list, as RemoveTorrent takes one out.
+                        engine.Unregister(torrents[tIndex]);
                         torrents.RemoveAt(tIndex);
 
                         try

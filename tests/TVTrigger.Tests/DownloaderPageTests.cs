@@ -202,7 +202,8 @@ namespace TVTrigger.Tests
                 TorrentDownloaderPageControl page = ShowPage(form);
                 page.AddTorrent(file);
                 page.AddTorrent(next);
-                Assert.True(Torrents(page)[0].Complete);
+                TorrentManager complete = Torrents(page)[0];
+                Assert.True(complete.Complete);
                 page.DownloadsList.Items[1].Selected = true;
 
                 Ui.Click((Control)page.GetFieldValue("RemoveCompleted"));
@@ -212,10 +213,70 @@ namespace TVTrigger.Tests
                 Assert.Equal(left.SavePath, ((Label)page.GetFieldValue("FolderLabel")).Text);
                 Ui.Click((Control)page.GetFieldValue("Stop"));
                 Assert.Equal(TorrentState.Paused, left.State);
+                TorrentState cleared = complete.State;
+                Ui.Click((Control)page.GetFieldValue("StartAll"));
+                Assert.Equal(cleared, complete.State);
 
                 page.AddTorrent(copy);
                 Assert.Equal("Show", Torrents(page)[1].Torrent.Name);
                 Assert.Equal(3, main.notifiers.Count);
+                page.shutdown();
+            }
+        }
+
+        [Fact]
+        public void ARemovedTorrentIsLeftByStartAll()
+        {
+            main.engine.settings.ShowTorrentInfoDialog = false;
+            using (Form form = new Form())
+            {
+                TorrentDownloaderPageControl page = ShowPage(form);
+                page.AddTorrent(file);
+                TorrentManager removed = Torrents(page)[0];
+                page.DownloadsList.Items[0].Selected = true;
+
+                Ui.Click((Control)page.GetFieldValue("Remove"));
+                Assert.Empty(Torrents(page));
+                TorrentState state = removed.State;
+                Ui.Click((Control)page.GetFieldValue("StartAll"));
+                Assert.Equal(state, removed.State);
+                page.shutdown();
+            }
+        }
+
+        /// <summary>
+        /// The search page hands on the torrent file it fetched; one that is no torrent ends in
+        /// the downloader's notice.
+        /// </summary>
+        [Fact]
+        public void ATorrentFromTheSearchKeepsTheFolderChosenInItsDialogAfterARestartWithoutResumeData()
+        {
+            string bad = Path.Combine(dir, "Bad.torrent");
+            File.WriteAllText(bad, "<html>Not found</html>");
+            string chosen = Path.Combine(dir, "Chosen");
+            Directory.CreateDirectory(chosen);
+            FavdShowSettings show = new FavdShowSettings("Show", "http://sharetv.org/shows/show");
+
+            using (Form form = new Form())
+            {
+                TorrentDownloaderPageControl page = ShowPage(form);
+                page.AddFavoritesTorrentFromSearch(bad, show);
+                Assert.Empty(Torrents(page));
+                Assert.Equal("Downloader Exception!", Assert.Single(main.notifiers).GetFieldValue("strTitle"));
+
+                Ui.WhileModal(() => { page.AddFavoritesTorrentFromSearch(file, show); return 0; }, info =>
+                {
+                    ((TextBox)info.GetFieldValue("PathTextBox")).Text = chosen;
+                    Ui.Click(Ui.Find(info, "OK"));
+                });
+                Assert.Equal(chosen, Assert.Single(Torrents(page)).SavePath);
+            }
+
+            // No shutdown, as after a crash: the list is saved, the resume data is not.
+            using (Form form = new Form())
+            {
+                TorrentDownloaderPageControl page = ShowPage(form);
+                Assert.Equal(chosen, Assert.Single(Torrents(page)).SavePath);
                 page.shutdown();
             }
         }
