@@ -1718,38 +1718,43 @@ namespace PelbeRix
                                     {
                                         name = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[0].InnerText;
                                         role = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[1].InnerText;
-                                        this.Special[i].GuestStars.Add(new Person(engine, name, role, "", "Cast"));
+                                        URL = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[2].InnerText;
+                                        this.Special[i].GuestStars.Add(new Person(engine, name, role, URL, "Cast"));
                                     }
                                     break;
                                 case "Directors":
                                     for (int l = 0; l < Episode.ChildNodes[k].ChildNodes.Count; l++)
                                     {
-                                        name = Episode.ChildNodes[k].ChildNodes[l].InnerText;
-                                        Person p = new Person(engine, name, "Director", "-", "Crew");
+                                        name = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[0].InnerText;
+                                        URL = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[1].InnerText;
+                                        Person p = new Person(engine, name, "Director", URL, "Crew");
                                         this.Special[i].Directors.Add(p);
                                     }
                                     break;
                                 case "Writers":
                                     for (int l = 0; l < Episode.ChildNodes[k].ChildNodes.Count; l++)
                                     {
-                                        name = Episode.ChildNodes[k].ChildNodes[l].InnerText;
-                                        Person p = new Person(engine, name, "Writer", "-", "Crew");
+                                        name = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[0].InnerText;
+                                        URL = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[1].InnerText;
+                                        Person p = new Person(engine, name, "Writer", URL, "Crew");
                                         this.Special[i].Writers.Add(p);
                                     }
                                     break;
                                 case "StoryWriters":
                                     for (int l = 0; l < Episode.ChildNodes[k].ChildNodes.Count; l++)
                                     {
-                                        name = Episode.ChildNodes[k].ChildNodes[l].InnerText;
-                                        Person p = new Person(engine, name, "Story Writer", "-", "Crew");
+                                        name = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[0].InnerText;
+                                        URL = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[1].InnerText;
+                                        Person p = new Person(engine, name, "Story Writer", URL, "Crew");
                                         this.Special[i].StoryWriters.Add(p);
                                     }
                                     break;
                                 case "TeleplayWriters":
                                     for (int l = 0; l < Episode.ChildNodes[k].ChildNodes.Count; l++)
                                     {
-                                        name = Episode.ChildNodes[k].ChildNodes[l].InnerText;
-                                        Person p = new Person(engine, name, "Teleplay Writer", "-", "Crew");
+                                        name = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[0].InnerText;
+                                        URL = Episode.ChildNodes[k].ChildNodes[l].ChildNodes[1].InnerText;
+                                        Person p = new Person(engine, name, "Teleplay Writer", URL, "Crew");
                                         this.Special[i].TeleplayWriters.Add(p);
                                     }
                                     break;

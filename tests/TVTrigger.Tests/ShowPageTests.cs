@@ -33,7 +33,11 @@ namespace TVTrigger.Tests
                 pilot.EpSNum = 1;
                 season.Add(pilot);
                 saved.Seasons = new List<Season> { season };
-                saved.Special = new List<Episode>();
+                Episode special = new Episode(engine);
+                special.Name = "Destiny Found";
+                special.Directors.Add(new Person(engine, "Jack Bender", "Director", "http://www.tvrage.com/person/id-2", "Crew"));
+                special.GuestStars.Add(new Person(engine, "Ian Somerhalder", "Boone", "http://www.tvrage.com/person/id-3", "Cast"));
+                saved.Special = new List<Episode> { special };
                 saved.SaveShowInfo();
                 engine.settings.showsSettings.Add(new FavdShowSettings("Lost", link));
                 host.ShowClass = new Show(engine, "Lost", link);
@@ -53,6 +57,10 @@ namespace TVTrigger.Tests
                 ShowPageEpisodeListControl seasonList = (ShowPageEpisodeListControl)((Control)page.GetFieldValue("EpisodesPanel")).Controls[0];
                 Assert.Equal("Season 1", seasonList.label1.Text);
                 Assert.Equal("Pilot", seasonList.EpisodeListView.Items[0].SubItems[2].Text);
+                Person director = host.ShowClass.Special[0].Directors[0];
+                Assert.Equal("Jack Bender", director.Name);
+                Assert.Equal("http://www.tvrage.com/person/id-2", director.URL);
+                Assert.Equal("http://www.tvrage.com/person/id-3", host.ShowClass.Special[0].GuestStars[0].URL);
                 Assert.Contains("UpdateShowPageTree", host.Calls);
             }
         }
