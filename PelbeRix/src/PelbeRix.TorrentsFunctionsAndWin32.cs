@@ -175,9 +175,8 @@ namespace PelbeRix
                 if(match.Success) {
                     title = match.Groups["SeriesName"].Value.Replace(".", " ");
                     // Parsed with the current culture. The pattern allows day 31 in any month, so
-                    // "2016.02.30" makes this throw FormatException, which this method does not
-                    // catch.
-                    date = Convert.ToDateTime(match.Groups["Date"].Value);
+                    // "2016.02.30" is no date and leaves the date unset.
+                    DateTime.TryParse(match.Groups["Date"].Value, out date);
                 }
             }
         }
@@ -191,8 +190,10 @@ namespace PelbeRix
     {
         public struct NCCALCSIZE_PARAMS
         {
-            public RECT rgc;
-            public WINDOWPOS wndpos;
+            // Three rectangles, then a pointer to the WINDOWPOS, as the native layout has them.
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
+            public RECT[] rgc;
+            public IntPtr wndpos;
         }
 
         // RECT structure required by WINDOWPOS structure

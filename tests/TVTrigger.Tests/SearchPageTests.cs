@@ -51,7 +51,8 @@ namespace TVTrigger.Tests
             File.WriteAllText(feed, "<rss version=\"2.0\"><channel><title>feed</title>" +
                 Item("Lost.S03E07.HDTV.XviD-A", 350 * MB) + Item("Lost.S03E07.720p.HDTV-B", 700 * MB) +
                 Item("Lost.S03E07.1080p.WEB-C", 1500 * MB) + Item("Lost.S03E08.HDTV-D", 800 * MB) +
-                Item("The.Office.US.S07E02.HDTV-E", 200 * MB) + Item("Conan.2011.08.24.HDTV-F", 300 * MB) +
+                Item("The.Office.US.S07E02.HDTV-E", 200 * MB) + Item("Conan.2011.02.30.HDTV-G", 300 * MB) +
+                Item("Conan.2011.08.24.HDTV-F", 300 * MB) +
                 Item("No.Tag.At.All", 100 * MB) + "</channel></rss>");
 
             MainFormFields main = new MainFormFields();
@@ -73,7 +74,7 @@ namespace TVTrigger.Tests
 
             List<ShowRSSFeed> feeds = page.CustomMonitoredRSSSearch(new List<string> { new Uri(feed).AbsoluteUri });
 
-            Assert.Equal(6, feeds.Count);
+            Assert.Equal(7, feeds.Count);
             Assert.Equal(350, feeds[0].Size);
             ShowRSSFeed best = page.FilterForEpisode(feeds, Episode("Lost", 3, 7));
             Assert.Equal("Lost.S03E07.720p.HDTV-B", best.title);
